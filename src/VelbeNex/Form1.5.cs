@@ -62,26 +62,26 @@ namespace VelbeNex
         {
             // Button handlers only raise request flags here; the flag is picked up and cleared by
             // the polling logic elsewhere, so a quick double click queues one request, not two.
-            req_driver = true;
+            Module1.mq = true;
         }
 
         private void button_AutoTune_Tuning_Start_Click(object sender, EventArgs e)
         {
-            req_av = true;
+            Module1.mp = true;
         }
 
         private void button_AutoTune_Tuning_Stop_Click(object sender, EventArgs e)
         {
-            req_ao = true;
+            Module1.mo = true;
         }
 
         /// <summary>
-        /// Only flags the request; the copy itself runs where req_cp is serviced.
+        /// Only flags the request; the copy itself runs where Module1.mn is serviced.
         /// </summary>
         private void button_AutoTune_Copy_Click(object sender, EventArgs e)
         {
             //Copy to File
-            req_cp = true;
+            Module1.mn = true;
         }
 
         private void button_SetMonitorlogIntervall_Click(object sender, EventArgs e)
@@ -97,7 +97,7 @@ namespace VelbeNex
         private void button_MeParCom_ReadLimit_Click(object sender, EventArgs e)
         {
             //Read me_par
-            req_mel = true;
+            Module1.mm = true;
         }
 
         private void button_SetDeviceAddressForServiceCom_Click(object sender, EventArgs e)
@@ -107,35 +107,35 @@ namespace VelbeNex
 
         /// <summary>
         /// Start and cancel use separate flags, so a cancel set while no transfer runs stays set
-        /// until the code that reads Stop_LUT1 handles it.
+        /// until the code that reads Module1.mj handles it.
         /// </summary>
         private void button_LUT1_Start_Click(object sender, EventArgs e)
         {
             // LUT1 Start
-            start_LUT1 = true;
+            Module1.mk = true;
         }
 
         private void button_LUT1_Cancel_Click(object sender, EventArgs e)
         {
             // LUT1 Cancel
-            Stop_LUT1 = true;
+            Module1.mj = true;
         }
 
         private void button_LUT2_Start_Click(object sender, EventArgs e)
         {
             // LUT2 Start
-            start_LUT2 = true;
+            Module1.mi = true;
         }
 
         private void button_LUT2_Cancel_Click(object sender, EventArgs e)
         {
             // LUT2 Cancel
-            Stop_LUT2 = true;
+            Module1.mh = true;
         }
 
         private void button_SetAddress_Set_Click(object sender, EventArgs e)
         {
-            req_setaddr = true;
+            Module1.mg = true;
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace VelbeNex
         private void button_Send_mepar_String_Click(object sender, EventArgs e)
         {
             //Downloadstring direkt an das Device senden
-            req_explist = true;
+            Module1.mf = true;
         }
 
         private void button_ExpertTempLoadDefault_Click(object sender, EventArgs e)
@@ -166,7 +166,7 @@ namespace VelbeNex
 
         private void button_LUT_Download_Click_1(object sender, EventArgs e)
         {
-            req_lutdl = true;
+            Module1.ml = true;
         }
 
         private void button_ClearMonitorData_Click(object sender, EventArgs e)
@@ -176,7 +176,7 @@ namespace VelbeNex
 
         private void button_FastChartLoadData_Click(object sender, EventArgs e)
         {
-            req_fc = true;
+            Module1.me = true;
         }
 
         private void checkBox_FastChart_ObjTemp1_CheckedChanged(object sender, EventArgs e)
@@ -270,17 +270,17 @@ namespace VelbeNex
 
         private void button_PAR_ADS_SELFT_TRIGGER1_Click(object sender, EventArgs e)
         {
-            req_adst1 = true;
+            Module1.md = true;
         }
 
         private void button_PAR_ADS_SELFT_TRIGGER2_Click(object sender, EventArgs e)
         {
-            req_adst2 = true;
+            Module1.mc = true;
         }
 
         private void button_PAR_SINK_FILTER_RESET_Click(object sender, EventArgs e)
         {
-            req_sfr = true;
+            Module1.mb = true;
         }
 
         private void linkLabel_DisplayShowInstructions_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -362,7 +362,7 @@ namespace VelbeNex
             {
                 try
                 {
-                    ReleaseFormResources();
+                    ReleaseComponents();
                 }
                 finally
                 {

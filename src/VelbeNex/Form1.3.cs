@@ -394,7 +394,7 @@ namespace VelbeNex
 
     private void ETH_CommError()
     {
-      ETHCom.Close();
+      ETHCom?.Close();
       netStream?.Close();
     }
 

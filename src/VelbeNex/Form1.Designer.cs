@@ -474,17 +474,21 @@ namespace VelbeNex
             AddSeries(this.chart1, "Target Temp CH1", Color.DarkRed, AxisType.Primary);
             AddSeries(this.chart1, "Target Temp CH2", Color.DarkBlue, AxisType.Primary);
             // 
-            // chart2: same index layout as chart1 without the target temperatures.
+            // chart2: same index layout as chart1 without the target temperatures; the control
+            // variables in a second area, so that each of the three kinds has an axis of its own.
             // 
             this.chart2.ChartAreas.Add(new ChartArea("ChartArea1"));
+            this.chart2.ChartAreas.Add(new ChartArea("ChartArea2"));
             this.chart2.Name = "chart2";
             this.chart2.Size = new Size(900, 400);
             AddSeries(this.chart2, "Object Temp CH1", Color.Red, AxisType.Primary);
             AddSeries(this.chart2, "Object Temp CH2", Color.Blue, AxisType.Primary);
             AddSeries(this.chart2, "Current CH1", Color.Orange, AxisType.Secondary);
             AddSeries(this.chart2, "Current CH2", Color.DeepSkyBlue, AxisType.Secondary);
-            AddSeries(this.chart2, "Control Variable CH1", Color.Green, AxisType.Secondary);
-            AddSeries(this.chart2, "Control Variable CH2", Color.Magenta, AxisType.Secondary);
+            AddSeries(this.chart2, "Control Variable CH1", Color.Green, AxisType.Primary);
+            AddSeries(this.chart2, "Control Variable CH2", Color.Magenta, AxisType.Primary);
+            this.chart2.Series[4].ChartArea = "ChartArea2";
+            this.chart2.Series[5].ChartArea = "ChartArea2";
             // 
             // panel_connect: red until a device answers, then lime.
             // 

@@ -13,14 +13,15 @@ namespace VelbeNex
 
 
     /// <summary>
-    /// Closes the log file only when Module1.lz is not a null pointer. Module1.lz itself is left
-    /// unchanged.
+    /// Closes the log file only when Module1.lz is not a null pointer, and clears Module1.lz so
+    /// nothing more is written to it.
     /// </summary>
     private unsafe void Stop_Log_file() // needs to be non-static
     {
       if (Module1.lz != (FILE*)0)
       {
         Module1.fclose(Module1.lz);
+        Module1.lz = (FILE*)0;
       }
     }
 

@@ -781,12 +781,12 @@ namespace VelbeNex
 			{
 				if (Fields[1] == "Yes")
 				{
-				    checkBox_ImportExpertSettings.Checked = false;
+				    checkBox_ImportExpertSettings.Checked = true;
                     SeSoTCP_AddTxMessage("OK");
 				}
 				else if (Fields[1] == "No")
 				{
-				    checkBox_ImportExpertSettings.Checked = true;
+				    checkBox_ImportExpertSettings.Checked = false;
                     SeSoTCP_AddTxMessage("OK");
 				}
 				else
@@ -921,7 +921,7 @@ namespace VelbeNex
 
                     string bootloaderStatusText = Enum.GetName(typeof(BootloaderSeSoTcpStatuses), BootloaderSeSoTcpStatus);
 
-                    string errorMessageForLabel = BootloaderSeSoTcpErrorText.Replace("\n", ". ");
+                    string errorMessageForLabel = BootloaderSeSoTcpErrorText?.Replace("\n", ". ");
 
                     percentPerValue = 100.0 / progressBar_Bootloader.Maximum;
                     progressInPercent = progressBar_Bootloader.Value * percentPerValue;
@@ -1014,7 +1014,7 @@ namespace VelbeNex
             {
                 Module1.timeEndPeriod(Module1.la);
             }
-			if (Convert.ToInt32(Module1.nt) != 0)
+			if (Module1.nt != 0)
 			{
                 Module1.FT_ResetPort(Module1.nt);
                 Module1.FT_Close(Module1.nt);

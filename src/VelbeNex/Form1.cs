@@ -1806,6 +1806,7 @@ namespace VelbeNex
             this.Visible = true;
             int i;
             BootloaderSeSoTcpStatus = BootloaderSeSoTcpStatuses.Idle;
+            if (openFileDialog_hex.InitialDirectory == "") FindHexFileInNonDefaultLocation();
 
             /* init tabPage Monitor Comboboxes */
             comboBox_PAR_TEC1_MODE.SelectedIndex = 0;
@@ -1937,6 +1938,7 @@ namespace VelbeNex
             ResetATuneRampPlot();
 
             ResetAutoTuning_UI();
+            ChartInit();
         }
     }
 }

@@ -1,0 +1,113 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using static VelbeNex.Tests.TestHelpers;
+
+namespace VelbeNex.Tests
+{
+    public class ExpertTests
+    {
+        private static string[] Items(Rig rig, string comboBox)
+        {
+            return rig.Get<ComboBox>(comboBox).Items.Cast<object>().Select(item => item.ToString()).ToArray();
+        }
+
+        private static string Seso(Rig rig, string message)
+        {
+            rig.Form.GetType().GetField("SeSoTCP_TxMesssage", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(rig.Form, "");
+            Call(rig.Form, "ProcessMessage", message);
+            return rig.Get<string>("SeSoTCP_TxMesssage");
+        }
+
+        [Fact]
+        public void CurrentSourceListsFitTheStandInsHardware()
+        {
+            using (var rig = new Rig())
+            {
+                Assert.True(rig.TickUntil(() => rig.Connected));
+                // Hardware version 0: the variant whose lists the parameter table's items match.
+                Assert.True(Rig.Module1<bool>("lk"));
+                Assert.Equal(new[] { "", "OFF", "50uA", "100uA", "250uA", "500uA", "750uA", "1000uA", "1500uA" }, Items(rig, "comboBox_TempMeasCh1_ISource"));
+                Assert.Equal(Items(rig, "comboBox_TempMeasCh1_ISource"), Items(rig, "comboBox_TempMeasCh2_ISource"));
+                Assert.Equal(new[] { "", "OFF", "AIN0 (UB)", "AIN1 (UA)", "AIN2 (IA)", "AIN3" }, Items(rig, "comboBox_PAR_TOBJ_IOUT22"));
+                Assert.Equal(new[] { "Pt100", "Pt1000" }, Items(rig, "comboBox_ExpertTempLoadDefault"));
+
+                // Hardware version 300 and above: the 10 uA variant and its own default sets.
+                rig.Device.Set("PAR_VER_HW_VERSION", 310);
+                Call(rig.Form, "ExpObjectRCurrent_Run");
+                Call(rig.Form, "ExpTempLoadDefault_FillDropdown");
+                Assert.True(Rig.Module1<bool>("lm") && !Rig.Module1<bool>("lk"));
+                Assert.Contains("10uA", Items(rig, "comboBox_TempMeasCh2_ISource"));
+                Assert.Contains("REFP0 (IB)", Items(rig, "comboBox_PAR_TOBJ_IOUT21"));
+                Assert.Contains("NTC 10k", Items(rig, "comboBox_ExpertTempLoadDefault"));
+            }
+        }
+
+        [Fact]
+        public void LoadingADefaultSetFillsTheBoxesAndWriteConfigSendsThem()
+        {
+            using (var rig = new Rig())
+            {
+                Assert.True(rig.TickUntil(() => rig.Connected));
+                rig.Get<ComboBox>("comboBox_ExpertTempLoadDefault").SelectedItem = "Pt1000";
+                Call(rig.Form, "button_ExpertTempLoadDefault_Click", null, EventArgs.Empty);
+                Assert.Equal("2", rig.Get<ComboBox>("comboBox_TempMeasCh2PGAGain").SelectedItem);
+                Assert.Equal("250uA", rig.Get<ComboBox>("comboBox_TempMeasCh1_ISource").SelectedItem);
+                Assert.Equal("5600", rig.Get<TextBox>("textBox_PAR_ME_TOBJ_RV2").Text);
+                Assert.Equal("100000", rig.Get<TextBox>("textBox_PAR_TOBJ_RP1").Text);
+
+                Call(rig.Form, "button_WriteConfig_Click", null, EventArgs.Empty);
+                Assert.True(rig.TickUntil(() => !Rig.Module1<bool>("mw")));
+                Assert.Equal("5600", rig.Device.Get("PAR_ME_TOBJ_RV1"));
+                Assert.Equal("5600", rig.Device.Get("PAR_ME_TOBJ_RV2", 2));
+                Assert.Equal("100000", rig.Device.Get("PAR_TOBJ_RP2", 2));
+                Assert.Equal("1", rig.Device.Get("PAR_TO1_ADCADJ_A1"));
+
+                // The same through SeSo TCP.
+                Assert.Equal("OK<", Seso(rig, "Temp ADC Calibration|Load Hardware depending Default Settings|Pt100"));
+                Assert.Equal("1500", rig.Get<TextBox>("textBox_PAR_ME_TOBJ_RV1").Text);
+                Assert.Equal("16", rig.Get<ComboBox>("comboBox_TempMeasCh1PGAGain").SelectedItem);
+                // A set this hardware has not: an error, and the boxes keep their values.
+                rig.Get<TextBox>("textBox_PAR_ME_TOBJ_RV1").Text = "7";
+                Assert.Equal("Error value not available<", Seso(rig, "Temp ADC Calibration|Load Hardware depending Default Settings|NTC 10k"));
+                Assert.Equal("7", rig.Get<TextBox>("textBox_PAR_ME_TOBJ_RV1").Text);
+            }
+        }
+
+        [Fact]
+        public void DisplayTabCopiesTextsTypesLineBreaksAndShowsInstructionsAgain()
+        {
+            using (var rig = new Rig())
+            {
+                rig.Device.Set("PAR_DISP_DEF_TEXT1", "Temp|25 C");
+                Assert.True(rig.TickUntil(() => rig.Connected));
+                var label = rig.Get<Label>("label_PAR_DISP_DEF_TEXT1");
+                var box = rig.Get<TextBox>("textBox_PAR_DISP_DEF_TEXT1");
+                Assert.Equal("Temp|25 C", label.Text);
+                box.Text = "";
+                Call(rig.Form, "button_COPY_DISP_DEF_TEXT1_Click", null, EventArgs.Empty);
+                Assert.Equal(label.Text, box.Text);
+
+                // Form1_Load made Enter type the display's line break.
+                box.Text = "Line 1";
+                box.SelectionStart = box.Text.Length;
+                Call(box, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                Assert.Equal("Line 1|", box.Text);
+
+                var window = rig.Get<Form>("displayFormatStringInstructions");
+                for (int i = 0; i < 2; i++)
+                {
+                    Call(rig.Form, "linkLabel_DisplayShowInstructions_LinkClicked", null, null);
+                    Pump();
+                    Assert.True(window.Visible);
+                    window.Close();
+                    Pump();
+                    Assert.False(window.Visible || window.IsDisposed);
+                }
+                Assert.Contains("'|' starts the next line", window.Controls[0].Text);
+            }
+        }
+    }
+}

@@ -47,13 +47,20 @@ namespace DeviceStandIn
         /// <summary>Takes one sample and waits one control cycle (PAR_TCTRL_CYCLE1: 1, 2, 10, 80/90 Hz).</summary>
         private void Record()
         {
-            int hz;
+            int hz = 1;
+            try
+            {
             lock (Lock)
             {
                 ring[recorded % ring.Length] = SampleValues.Select(v => float.Parse(Get(v.Item1, v.Item2), CultureInfo.InvariantCulture)).ToArray();
                 recorded++;
                 int cycle = int.Parse(Get("PAR_TCTRL_CYCLE1"));
                 hz = new[] { 1, 2, 10, DeviceType == 1092 ? 90 : 80 }[Math.Max(0, Math.Min(3, cycle))];
+            }
+            }
+            catch (Exception)
+            {
+                // A value a test set that is no number: no sample this cycle.
             }
             recorder.Change(1000 / hz, Timeout.Infinite);
         }

@@ -98,6 +98,10 @@ namespace VelbeNex.Tests
             Form.Close();
             Form.Dispose();
             Device.Stop();
+            // Mono crashed now and then building the next form while this one's memory was still
+            // being finalized.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 }

@@ -97,18 +97,7 @@ namespace VelbeNex
             {
                 Control_Set((byte)Module1.na, (uint)reset.Length, p);
             }
-            Module1.nc = false;
-            Module1.nd = false;
-            if (Module1.ls)
-            {
-                ETH_CommError();
-            }
-            else
-            {
-                FTDI_CommError();
-            }
-            label_status.Text = "Reset: ...";
-            timer_com.Interval = 1000;
+            LinkDownForReset();
             return true;
         }
 

@@ -1136,12 +1136,12 @@ namespace VelbeNex
             this.comboBox_TempMeasCh2PGAGain.Items.AddRange(new object[] { "", "1", "2", "4", "8", "16", "32", "64", "128" });
             this.comboBox_TempMeasCh2PGAGain.Name = "comboBox_TempMeasCh2PGAGain";
             // 
-            // checkBox_ImportExpertSettings: checked means the import keeps these settings
-            // (SeSo "Yes" unchecks it).
+            // checkBox_ImportExpertSettings: checked means the import takes these settings
+            // (SeSo "Import Expert TMeas|Yes" checks it).
             // 
             this.checkBox_ImportExpertSettings.AutoSize = true;
             this.checkBox_ImportExpertSettings.Name = "checkBox_ImportExpertSettings";
-            this.checkBox_ImportExpertSettings.Text = "Do not import these settings";
+            this.checkBox_ImportExpertSettings.Text = "Import these settings";
             // 
             // label_LUT_Hint1, label_LUT1_Status, label_LUT_Hint2, label_LUT2_Status
             // 

@@ -61,8 +61,8 @@ namespace VelbeNex
         // the sink filter reset key. Channel pairs share an id (instance 1 and 2), numbered sets
         // (GPIO 1..8, display lines 1..4, sink NTC ADC 1..4) use the number as instance.
         // Id 0: no device value, the program fills the label (the GPIO input states come from
-        // PAR_PBC_RES_InputState). The lines after the PAR_ ones are monitor labels the
-        // designer creates (Name = the field name after "label_").
+        // PAR_PBC_RES_InputState). The lines after the PAR_ ones are the labels and combo boxes the
+        // designer creates (Name = the field name after "label_"/"comboBox_").
             new ParDef("PAR_TEC1_MODE", 1000, 1, ParType.Int, ParKind.Setting, "LC", "groupBox6", "CH1 Input Source", "Static Current/Voltage|Live Current/Voltage|Temperature Controller"),
             new ParDef("PAR_TEC1_Set_I", 1001, 1, ParType.Float, ParKind.Setting, "LT", "groupBox8", "CH1 Set Current [A]"),
             new ParDef("PAR_UART_BAUDRATE1", 5000, 1, ParType.Int, ParKind.Setting, "LT", "groupBox13", "Baud Rate 1"),
@@ -447,6 +447,10 @@ namespace VelbeNex
             new ParDef("MoniBasePlateTemp", 1523, 1, ParType.Float, ParKind.Monitor, "L", "groupBox1", "Base Plate Temperature [°C]"),
             new ParDef("uc_BuildNumber", 1524, 1, ParType.Int, ParKind.Monitor, "L", "groupBox3", "Firmware Build Number"),
             new ParDef("ComBranchId", 5009, 1, ParType.Int, ParKind.Monitor, "L", "groupBox144", "Branch ID"),
+            new ParDef("TempMeasCh1PGAGain", 3032, 1, ParType.Int, ParKind.Setting, "LC", "groupBox68", "CH1 PGA Gain", "|1|2|4|8|16|32|64|128"),
+            new ParDef("TempMeasCh2PGAGain", 3032, 2, ParType.Int, ParKind.Setting, "LC", "groupBox69", "CH2 PGA Gain", "|1|2|4|8|16|32|64|128"),
+            new ParDef("TempMeasCh1_ISource", 3033, 1, ParType.Int, ParKind.Setting, "LC", "groupBox68", "CH1 Current Source", "|OFF|50uA|100uA|250uA|500uA|750uA|1000uA|1500uA"),
+            new ParDef("TempMeasCh2_ISource", 3033, 2, ParType.Int, ParKind.Setting, "LC", "groupBox69", "CH2 Current Source", "|OFF|50uA|100uA|250uA|500uA|750uA|1000uA|1500uA"),
         };
     }
 }

@@ -31,7 +31,7 @@ namespace VelbeNex
         {
             "PAR_TO1_ADCADJ", "PAR_TO2_ADCADJ", "PAR_TS1_ADCADJ", "PAR_TS2_ADCADJ", "PAR_ME_TOBJ_RV",
             "PAR_ME_TSINK_RV", "PAR_TOBJ_RP", "PAR_TSINK_VPS", "PAR_TOBJ_PGA_BYPASS", "PAR_TOBJ_IOUT2",
-            "PAR_TOBJ_MEAS_TYPE",
+            "PAR_TOBJ_MEAS_TYPE", "TempMeasCh",
         };
 
         private static readonly string[] DeviceStatusTexts = { "Init", "Ready", "Run", "Error", "Bootloader", "Device will Reset" };

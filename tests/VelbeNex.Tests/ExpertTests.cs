@@ -64,6 +64,8 @@ namespace VelbeNex.Tests
                 Assert.Equal("5600", rig.Device.Get("PAR_ME_TOBJ_RV2", 2));
                 Assert.Equal("100000", rig.Device.Get("PAR_TOBJ_RP2", 2));
                 Assert.Equal("1", rig.Device.Get("PAR_TO1_ADCADJ_A1"));
+                Assert.Equal("2", rig.Device.Get("TempMeasCh2PGAGain", 2));
+                Assert.Equal("4", rig.Device.Get("TempMeasCh1_ISource"));
 
                 // The same through SeSo TCP.
                 Assert.Equal("OK<", Seso(rig, "Temp ADC Calibration|Load Hardware depending Default Settings|Pt100"));

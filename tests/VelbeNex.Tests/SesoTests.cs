@@ -112,6 +112,7 @@ namespace VelbeNex.Tests
         [Fact]
         public void DeviceCommands()
         {
+            Assert.Equal("Yes", seso.Ask("IsFlashReady"));
             Assert.Equal("OK", seso.Ask("Import Expert TMeas|Yes"));
             Assert.Equal("Error Field 1 Parameter not supported", seso.Ask("Import Expert TMeas|Maybe"));
             seso.Device.Set("PAR_OBJ1_TEMPERATURE", 21.25);

@@ -84,7 +84,7 @@ namespace VelbeNex
             }
             for (int i = 0; i < labels.Length; i++)
             {
-                float value = BitConverter.ToSingle(BitConverter.GetBytes(Convert.ToUInt32(RxPayload.Substring(8 * i, 8), 16)), 0);
+                float value = ParFloat(Convert.ToUInt32(RxPayload.Substring(8 * i, 8), 16));
                 labels[i].Text = value.ToString("0.###");
             }
             label_AutoTune_Status.Text = "Finished CH" + ATuneInstance;

@@ -104,9 +104,9 @@ namespace VelbeNex
             }
             finally
             {
-                if (!Module1.mu)
+                if (!Module1.mu && BootloaderBinaryReader != null)
                 {
-                    BootloaderBinaryReader?.Close();
+                    FirmwareSource_fclose();
                 }
             }
         }

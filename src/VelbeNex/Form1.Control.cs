@@ -135,7 +135,7 @@ namespace VelbeNex
         /// <summary>A raw value both ways: the user knows which one the parameter is.</summary>
         private static string Control_RawText(uint raw)
         {
-            return "INT32 " + (int)raw + ", FLOAT32 " + BitConverter.ToSingle(BitConverter.GetBytes(raw), 0).ToString("R", CultureInfo.InvariantCulture);
+            return "INT32 " + (int)raw + ", FLOAT32 " + ParFloat(raw).ToString("R", CultureInfo.InvariantCulture);
         }
 
         private void Control_ShowError()

@@ -61,7 +61,7 @@ namespace VelbeNex
                     float[] sample = new float[6];
                     for (int k = 0; k < 6; k++)
                     {
-                        sample[k] = BitConverter.ToSingle(BitConverter.GetBytes(Convert.ToUInt32(RxPayload.Substring(i * 48 + k * 8, 8), 16)), 0);
+                        sample[k] = ParFloat(Convert.ToUInt32(RxPayload.Substring(i * 48 + k * 8, 8), 16));
                     }
                     samples.Add(sample);
                 }

@@ -141,7 +141,7 @@ namespace VelbeNex
 
         private void LUT_WriteInt(uint id, uint instance, int value)
         {
-            MeParSetRaw(id, instance, (uint)value);
+            PAR_Set(id, instance, value);
         }
 
         private void LUT_StatusCH1()

@@ -16,7 +16,7 @@ namespace VelbeNex
         /// wires the handlers. Layout: every tab page holds one FlowLayoutPanel for its group boxes;
         /// every group box holds one top-down FlowLayoutPanel (its Controls[0]) for its controls.
         /// A group box sits on the tab page declared before it in Form1.cs, a control in the group
-        /// box declared before it. tabPage_ME, tabPage_Control and tabPage_Debug start outside
+        /// box declared before it, unless that puts it away from the job it serves. tabPage_ME, tabPage_Control and tabPage_Debug start outside
         /// tabControl1; the "hwcfg" login adds them.
         /// </summary>
         private void InitializeComponent()
@@ -1643,12 +1643,30 @@ namespace VelbeNex
             // tabPage_Monitor
             // 
             page = this.NewPagePanel(this.tabPage_Monitor, "tabPage_Monitor", "Monitor");
-            this.AddGroupBox(page, this.groupBox_Moni_Power, "groupBox_Moni_Power", "Power");
+            this.AddGroupBox(page, this.groupBox_Moni_Power, "groupBox_Moni_Power", "Power",
+                NewCaption("CH1 Output Power:"), this.label_MonitorCH1ActualOutputPower,
+                NewCaption("CH2 Output Power:"), this.label_MonitorCH2ActualOutputPower);
             // 
             // tabPage_Maintenance
             // 
             page = this.NewPagePanel(this.tabPage_Maintenance, "tabPage_Maintenance", "Maintenance");
             this.AddGroupBox(page, this.groupBox3, "groupBox3", "Version", NewCaption("Build:"), this.label_uc_BuildNumber);
+            this.AddGroupBox(page, this.groupBox81, "groupBox81", "Service Connection",
+                NewCaption("Connection:"), this.comboBox_ServiceSoftware_Connection,
+                NewCaption("IP Address:"), this.textBox_Ethernet_IP,
+                NewCaption("Device Address:"), this.textBox_DeviceAddressForServiceCom,
+                this.button_SetDeviceAddressForServiceCom,
+                NewCaption("Active:"), this.label_ServiceSoftware_Connection, this.label_Ethernet_IP,
+                this.label_DeviceAddressForServiceCom,
+                NewCaption("Program Arguments:"), this.textBox_ApplicationArguments);
+            this.AddGroupBox(page, this.groupBox92, "groupBox92", "ME Parameter File", this.button_create_meparFile);
+            this.AddGroupBox(page, this.groupBox93, "groupBox93", "Send ME Parameter String",
+                this.textBox_Send_mepar_FileString, this.button_Send_mepar_String);
+            this.AddGroupBox(page, this.groupBox91, "groupBox91", "Set Address",
+                this.checkBox_Enable_SetAddress, NewCaption("Serial Number:"), this.textBox_SetAddress_SN,
+                NewCaption("Device Type:"), this.textBox_SetAddress_DevType,
+                NewCaption("Option:"), this.textBox_SetAddress_Option,
+                NewCaption("New Address:"), this.textBox_SetAddress_NewAddress, this.button_SetAddress_Set);
             // 
             // tabPage_Settings
             // 
@@ -1658,12 +1676,17 @@ namespace VelbeNex
             // 
             // tabPage_Debug (added by the login)
             // 
-            page = this.NewPagePanel(this.tabPage_Debug, "tabPage_Debug", "Debug");
+            page = this.NewPagePanel(this.tabPage_Debug, "tabPage_Debug", "Debug",
+                this.checkBox_EnableDebugOutput, this.textBox_debug);
             // 
             // tabPage_Control (added by the login)
             // 
             page = this.NewPagePanel(this.tabPage_Control, "tabPage_Control", "Control");
-            this.AddGroupBox(page, this.groupBox10, "groupBox10", "Control");
+            this.AddGroupBox(page, this.groupBox10, "groupBox10", "Control",
+                NewCaption("Parameter ID:"), this.textBox_PramID, NewCaption("Instance:"), this.textBox_ParInst,
+                NewCaption("Value:"), this.textBox_ParValue, this.button_ParRead,
+                this.button_SetAsFloat32Param, this.button_SetAsint32Param, this.button_MeParCom_ReadLimit,
+                this.button_ResetDevice);
             this.AddGroupBox(page, this.groupBox11, "groupBox11", "Query Result", this.listBox_QueryResult);
             this.AddGroupBox(page, this.groupBox13, "groupBox13", "UART Baud Rate");
             this.AddGroupBox(page, this.groupBox1, "groupBox1", "Base Plate Temperature", this.label_MoniBasePlateTemp);
@@ -1702,7 +1725,7 @@ namespace VelbeNex
                 NewCaption("Max:"), this.textBox_Chart_Aux_Left_Max);
             this.AddGroupBox(page, this.groupBox57, "groupBox57", "Temperature Axis",
                 this.checkBox_Chart_Temp_Left_AutoScale, NewCaption("Min:"), this.textBox_Chart_Temp_Left_Min,
-                NewCaption("Max:"), this.textBox_Chart_Temp_Left_Max, this.button_ResetDevice);
+                NewCaption("Max:"), this.textBox_Chart_Temp_Left_Max);
             this.AddGroupBox(page, this.groupBox19, "groupBox19", "Temperature Adjustment",
                 NewCaption("Driver Status:"), this.label_DriverStatus);
             // 
@@ -1744,7 +1767,7 @@ namespace VelbeNex
                 NewCaption("Interval [ms]:"), this.textBox_MonitorLoggingInterval, this.button_SetMonitorlogIntervall,
                 NewCaption("Active Interval [ms]:"), this.label_MonitorLoggingInterval,
                 NewCaption("Entries:"), this.label_Logger_AnzEntries, this.button_ExportLoggedDataToCSV,
-                NewCaption("Device Type:"), this.label_Mon_PAR_DEVICE_TYPE, this.button_MeParCom_ReadLimit);
+                NewCaption("Device Type:"), this.label_Mon_PAR_DEVICE_TYPE);
             this.AddGroupBox(page, this.groupBox76, "groupBox76", "Error Description", this.label_ErrorDescription);
             this.AddGroupBox(page, this.groupBox82, "groupBox82", "CH1 Stability Indicator");
             this.AddGroupBox(page, this.groupBox83, "groupBox83", "CH2 Stability Indicator",
@@ -1757,22 +1780,6 @@ namespace VelbeNex
                 NewCaption("High Com Speed:"), this.textBox_HiComSpeed, this.checkBox_DisableSericeCom);
             this.AddGroupBox(page, this.groupBox90, "groupBox90", "Output Current Sum",
                 this.label_Bar_ActVoltage1, this.label_Bar_ActVoltage2);
-            this.AddGroupBox(page, this.groupBox92, "groupBox92", "ME Parameter File", this.button_create_meparFile);
-            this.AddGroupBox(page, this.groupBox93, "groupBox93", "Send ME Parameter String",
-                this.textBox_Send_mepar_FileString, this.button_Send_mepar_String);
-            this.AddGroupBox(page, this.groupBox91, "groupBox91", "Set Address",
-                this.checkBox_Enable_SetAddress, NewCaption("Serial Number:"), this.textBox_SetAddress_SN,
-                NewCaption("Device Type:"), this.textBox_SetAddress_DevType,
-                NewCaption("Option:"), this.textBox_SetAddress_Option,
-                NewCaption("New Address:"), this.textBox_SetAddress_NewAddress, this.button_SetAddress_Set);
-            this.AddGroupBox(page, this.groupBox81, "groupBox81", "Service Connection",
-                NewCaption("Connection:"), this.comboBox_ServiceSoftware_Connection,
-                NewCaption("IP Address:"), this.textBox_Ethernet_IP,
-                NewCaption("Device Address:"), this.textBox_DeviceAddressForServiceCom,
-                this.button_SetDeviceAddressForServiceCom,
-                NewCaption("Active:"), this.label_ServiceSoftware_Connection, this.label_Ethernet_IP,
-                this.label_DeviceAddressForServiceCom,
-                NewCaption("Program Arguments:"), this.textBox_ApplicationArguments);
             this.AddGroupBox(page, this.groupBox94, "groupBox94", "Output Power Limit");
             // 
             // tabControl_Expert
@@ -1847,11 +1854,9 @@ namespace VelbeNex
             this.AddGroupBox(page, this.groupBox50, "groupBox50", "CH1 PID Limits");
             this.AddGroupBox(page, this.groupBox51, "groupBox51", "CH2 PID Limits");
             this.AddGroupBox(page, this.groupBox52, "groupBox52", "Firmware Update",
-                this.button_LoadHex, this.button_UpdateDevice, this.progressBar_Bootloader);
-            this.AddGroupBox(page, this.groupBox53, "groupBox53", "Parameter Access",
-                NewCaption("Parameter ID:"), this.textBox_PramID, NewCaption("Instance:"), this.textBox_ParInst,
-                NewCaption("Value:"), this.textBox_ParValue, this.button_ParRead,
-                this.button_SetAsFloat32Param, this.button_SetAsint32Param);
+                this.button_LoadHex, NewCaption("File:"), this.textBox_BootloaderPath, this.button_UpdateDevice,
+                this.progressBar_Bootloader, this.label_BootloaderStatus);
+            this.AddGroupBox(page, this.groupBox53, "groupBox53", "Parameter Access");
             // 
             // tabPage_Temp_PID
             // 
@@ -1894,7 +1899,12 @@ namespace VelbeNex
             // 
             // tabPage_Display
             // 
-            page = this.NewPagePanel(this.tabPage_Display, "tabPage_Display", "Display");
+            page = this.NewPagePanel(this.tabPage_Display, "tabPage_Display", "Display",
+                this.linkLabel_DisplayShowInstructions,
+                this.button_COPY_DISP_DEF_TEXT1, this.button_COPY_DISP_ALT_TEXT1, this.button_COPY_DISP_STARTUP_TEXT1,
+                this.button_COPY_DISP_DEF_TEXT2, this.button_COPY_DISP_ALT_TEXT2, this.button_COPY_DISP_STARTUP_TEXT2,
+                this.button_COPY_DISP_DEF_TEXT3, this.button_COPY_DISP_ALT_TEXT3, this.button_COPY_DISP_STARTUP_TEXT3,
+                this.button_COPY_DISP_DEF_TEXT4, this.button_COPY_DISP_ALT_TEXT4, this.button_COPY_DISP_STARTUP_TEXT4);
             this.AddGroupBox(page, this.groupBox95, "groupBox95", "Display Type");
             // 
             // tabPage_GPIO: tabControl_GPIO fills it
@@ -1971,8 +1981,7 @@ namespace VelbeNex
                 this.checkBox_FastChart_ObjTemp1, this.checkBox_FastChart_ObjTemp2);
             this.AddGroupBox(page, this.groupBox126, "groupBox126", "UART Delay");
             this.AddGroupBox(page, this.groupBox125, "groupBox125", "RS485 / Debug",
-                NewCaption("RS485 CH1 Baud Rate:"), this.label_RS485_CH1_BaudRate, this.textBox_RS485_CH1_BaudRate,
-                this.checkBox_EnableDebugOutput, this.textBox_debug);
+                NewCaption("RS485 CH1 Baud Rate:"), this.label_RS485_CH1_BaudRate, this.textBox_RS485_CH1_BaudRate);
             this.AddGroupBox(page, this.groupBox127, "groupBox127", "Fast Chart Data",
                 NewCaption("Number of Points:"), this.comboBox_FastChartNrOfPoints, this.label_FastChart_PointsInCache,
                 this.button_DSO_StartLogging, this.button_DSO_StopLogging,
@@ -1999,21 +2008,13 @@ namespace VelbeNex
             this.AddGroupBox(page, this.groupBox_TEC2_DriverDebugVal, "groupBox_TEC2_DriverDebugVal", "CH2 Driver Debug Values");
             this.groupBox_TEC2_DriverDebugVal.Visible = false;
             this.AddGroupBox(page, this.groupBox_TEC1_DriverDebugVal, "groupBox_TEC1_DriverDebugVal", "CH1 Driver Debug Values",
-                this.linkLabel_DisplayShowInstructions,
-                this.button_COPY_DISP_DEF_TEXT1, this.button_COPY_DISP_ALT_TEXT1, this.button_COPY_DISP_STARTUP_TEXT1,
-                this.button_COPY_DISP_DEF_TEXT2, this.button_COPY_DISP_ALT_TEXT2, this.button_COPY_DISP_STARTUP_TEXT2,
-                this.button_COPY_DISP_DEF_TEXT3, this.button_COPY_DISP_ALT_TEXT3, this.button_COPY_DISP_STARTUP_TEXT3,
-                this.button_COPY_DISP_DEF_TEXT4, this.button_COPY_DISP_ALT_TEXT4, this.button_COPY_DISP_STARTUP_TEXT4,
-                this.pictureBox1,
-                NewCaption("CH1 Output Power:"), this.label_MonitorCH1ActualOutputPower,
-                NewCaption("CH2 Output Power:"), this.label_MonitorCH2ActualOutputPower);
+                this.pictureBox1);
             this.groupBox_TEC1_DriverDebugVal.Visible = false;
             this.AddGroupBox(page, this.groupBox142, "groupBox142", "Hardware Test");
             this.AddGroupBox(page, this.groupBox41, "groupBox41", "Sink NTC ADC");
             this.AddGroupBox(page, this.groupBox140, "groupBox140", "Sink Filter", this.button_PAR_SINK_FILTER_RESET);
             this.AddGroupBox(page, this.groupBox32, "groupBox32", "System Settings");
-            this.AddGroupBox(page, this.groupBox143, "groupBox143", "Bootloader",
-                NewCaption("File:"), this.textBox_BootloaderPath, this.label_BootloaderStatus);
+            this.AddGroupBox(page, this.groupBox143, "groupBox143", "Bootloader");
             this.AddGroupBox(page, this.groupBox144, "groupBox144", "Com Internals",
                 NewCaption("Branch ID:"), this.label_ComBranchId);
             this.AddGroupBox(page, this.groupBoxPowerSupplyTemperatures, "groupBoxPowerSupplyTemperatures", "Power Stage Temperatures",

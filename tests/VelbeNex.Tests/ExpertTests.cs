@@ -46,6 +46,22 @@ namespace VelbeNex.Tests
         }
 
         [Fact]
+        public void WriteConfigSendsTheReferenceOutputsOfHardware300()
+        {
+            using (var rig = new Rig())
+            {
+                rig.Device.Set("PAR_VER_HW_VERSION", 310);
+                Assert.True(rig.TickUntil(() => rig.Connected));
+                rig.Get<ComboBox>("comboBox_PAR_TOBJ_IOUT21").SelectedItem = "REFN0";
+                rig.Get<ComboBox>("comboBox_PAR_TOBJ_IOUT22").SelectedItem = "REFP0 (IB)";
+                rig.Get<Button>("button_WriteConfig").PerformClick();
+                Assert.True(rig.TickUntil(() => !Rig.Module1<bool>("mw")));
+                Assert.Equal("7", rig.Device.Get("PAR_TOBJ_IOUT21"));
+                Assert.Equal("6", rig.Device.Get("PAR_TOBJ_IOUT22", 2));
+            }
+        }
+
+        [Fact]
         public void LoadingADefaultSetFillsTheBoxesAndWriteConfigSendsThem()
         {
             using (var rig = new Rig())

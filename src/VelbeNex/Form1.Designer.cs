@@ -1174,42 +1174,36 @@ namespace VelbeNex
             this.button_LUT1_Start.AutoSize = true;
             this.button_LUT1_Start.Name = "button_LUT1_Start";
             this.button_LUT1_Start.Text = "Start";
-            this.button_LUT1_Start.Click += new System.EventHandler(this.button_LUT1_Start_Click);
             // 
             // button_LUT1_Cancel
             // 
             this.button_LUT1_Cancel.AutoSize = true;
             this.button_LUT1_Cancel.Name = "button_LUT1_Cancel";
             this.button_LUT1_Cancel.Text = "Cancel";
-            this.button_LUT1_Cancel.Click += new System.EventHandler(this.button_LUT1_Cancel_Click);
             // 
             // button_LUT2_Start
             // 
             this.button_LUT2_Start.AutoSize = true;
             this.button_LUT2_Start.Name = "button_LUT2_Start";
             this.button_LUT2_Start.Text = "Start";
-            this.button_LUT2_Start.Click += new System.EventHandler(this.button_LUT2_Start_Click);
             // 
             // button_LUT2_Cancel
             // 
             this.button_LUT2_Cancel.AutoSize = true;
             this.button_LUT2_Cancel.Name = "button_LUT2_Cancel";
             this.button_LUT2_Cancel.Text = "Cancel";
-            this.button_LUT2_Cancel.Click += new System.EventHandler(this.button_LUT2_Cancel_Click);
             // 
             // button_LUT_LoadCSVFile
             // 
             this.button_LUT_LoadCSVFile.AutoSize = true;
             this.button_LUT_LoadCSVFile.Name = "button_LUT_LoadCSVFile";
             this.button_LUT_LoadCSVFile.Text = "Load CSV File...";
-            this.button_LUT_LoadCSVFile.Click += new System.EventHandler(this.button_LUT_LoadCSVFile_Click_1);
             // 
             // button_LUT_Download
             // 
             this.button_LUT_Download.AutoSize = true;
             this.button_LUT_Download.Name = "button_LUT_Download";
             this.button_LUT_Download.Text = "Download";
-            this.button_LUT_Download.Click += new System.EventHandler(this.button_LUT_Download_Click_1);
             // 
             // progressBar_LUT_Download
             // 

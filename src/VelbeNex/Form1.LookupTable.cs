@@ -202,10 +202,15 @@ namespace VelbeNex
             }
         }
 
-        /// <summary>The designer wires the tab's buttons; the open dialog names the CSV format.</summary>
+        /// <summary>Joins the lookup-table tab's buttons to their handlers.</summary>
         private void eventLUT()
         {
-            openFileDialog_LUT.Filter = "Lookup table, a line \"instruction;value\" (*.csv)|*.csv|All files (*.*)|*.*";
+            button_LUT1_Start.Click += new EventHandler(button_LUT1_Start_Click);
+            button_LUT1_Cancel.Click += new EventHandler(button_LUT1_Cancel_Click);
+            button_LUT2_Start.Click += new EventHandler(button_LUT2_Start_Click);
+            button_LUT2_Cancel.Click += new EventHandler(button_LUT2_Cancel_Click);
+            button_LUT_LoadCSVFile.Click += new EventHandler(button_LUT_LoadCSVFile_Click_1);
+            button_LUT_Download.Click += new EventHandler(button_LUT_Download_Click_1);
         }
     }
 }

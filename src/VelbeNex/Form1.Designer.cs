@@ -1032,6 +1032,7 @@ namespace VelbeNex
             // 
             // textBox_Send_mepar_FileString
             // 
+            this.textBox_Send_mepar_FileString.AcceptsReturn = true;
             this.textBox_Send_mepar_FileString.Multiline = true;
             this.textBox_Send_mepar_FileString.Name = "textBox_Send_mepar_FileString";
             this.textBox_Send_mepar_FileString.ScrollBars = ScrollBars.Both;

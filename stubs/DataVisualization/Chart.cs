@@ -9,8 +9,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 {
     public class Chart : Control, ISupportInitialize
     {
-        static readonly Color[] palette = { Color.Blue, Color.Red, Color.Green, Color.Orange, Color.Purple, Color.Teal, Color.Brown, Color.Magenta };
-
         public Chart()
         {
             SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw, true);
@@ -18,12 +16,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
             BackColor = Color.White;
             ChartAreas = new ChartAreaCollection(this);
             Series = new SeriesCollection(this);
-            Legends = new LegendCollection(this);
         }
 
         public ChartAreaCollection ChartAreas { get; }
         public SeriesCollection Series { get; }
-        public LegendCollection Legends { get; }
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -42,8 +38,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             // A series without an area name goes to the first area.
             var series = Series.Where(s => s.Enabled && (s.ChartArea == area.Name || index == 0 && string.IsNullOrEmpty(s.ChartArea))).ToList();
-            bool y2 = area.AxisY2.Enabled == AxisEnabled.True
-                || area.AxisY2.Enabled == AxisEnabled.Auto && series.Any(s => s.YAxisType == AxisType.Secondary);
+            bool y2 = series.Any(s => s.YAxisType == AxisType.Secondary);
             int fh = Font.Height;
             var plot = Rectangle.FromLTRB(r.Left + 20 + 4 * fh, r.Top + fh, r.Right - (y2 ? 20 + 4 * fh : fh), r.Bottom - 2 * fh - 6);
             if (plot.Width < 2 || plot.Height < 2) return;
@@ -55,26 +50,17 @@ namespace System.Windows.Forms.DataVisualization.Charting
             g.DrawRectangle(Pens.Gray, plot);
             var far = new StringFormat { Alignment = StringAlignment.Far };
             var center = new StringFormat { Alignment = StringAlignment.Center };
-            if (area.AxisX.Enabled != AxisEnabled.False)
-            {
-                g.DrawLine(Pens.Black, plot.Left, plot.Bottom, plot.Right, plot.Bottom);
-                g.DrawString(Label(x0), Font, Brushes.Black, plot.Left, plot.Bottom + 2, center);
-                g.DrawString(Label(x1), Font, Brushes.Black, plot.Right, plot.Bottom + 2, center);
-                g.DrawString(area.AxisX.Title ?? "", Font, Brushes.Black, (plot.Left + plot.Right) / 2, plot.Bottom + fh + 4, center);
-            }
-            if (area.AxisY.Enabled != AxisEnabled.False)
-            {
-                g.DrawLine(Pens.Black, plot.Left, plot.Top, plot.Left, plot.Bottom);
-                g.DrawString(Label(y0), Font, Brushes.Black, plot.Left - 2, plot.Bottom - fh, far);
-                g.DrawString(Label(y1), Font, Brushes.Black, plot.Left - 2, plot.Top, far);
-                DrawVertical(g, area.AxisY.Title, r.Left + 2, (plot.Top + plot.Bottom) / 2);
-            }
+            g.DrawLine(Pens.Black, plot.Left, plot.Bottom, plot.Right, plot.Bottom);
+            g.DrawString(Label(x0), Font, Brushes.Black, plot.Left, plot.Bottom + 2, center);
+            g.DrawString(Label(x1), Font, Brushes.Black, plot.Right, plot.Bottom + 2, center);
+            g.DrawLine(Pens.Black, plot.Left, plot.Top, plot.Left, plot.Bottom);
+            g.DrawString(Label(y0), Font, Brushes.Black, plot.Left - 2, plot.Bottom - fh, far);
+            g.DrawString(Label(y1), Font, Brushes.Black, plot.Left - 2, plot.Top, far);
             if (y2)
             {
                 g.DrawLine(Pens.Black, plot.Right, plot.Top, plot.Right, plot.Bottom);
                 g.DrawString(Label(z0), Font, Brushes.Black, plot.Right + 2, plot.Bottom - fh);
                 g.DrawString(Label(z1), Font, Brushes.Black, plot.Right + 2, plot.Top);
-                DrawVertical(g, area.AxisY2.Title, r.Right - fh - 2, (plot.Top + plot.Bottom) / 2);
             }
 
             var clip = g.Clip;
@@ -85,15 +71,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 double lo = sec ? z0 : y0, hi = sec ? z1 : y1;
                 var pts = s.Points.Where(p => p.YValues.Length > 0 && !double.IsNaN(p.YValues[0]) && !double.IsNaN(p.XValue))
                     .Select(p => new PointF(Map(p.XValue, x0, x1, plot.Left, plot.Right), Map(p.YValues[0], lo, hi, plot.Bottom, plot.Top))).ToArray();
-                var color = s.Color.IsEmpty ? palette[Series.IndexOf(s) % palette.Length] : s.Color;
-                if (s.ChartType == SeriesChartType.Point)
+                if (pts.Length >= 2)
                 {
-                    using (var b = new SolidBrush(color))
-                        foreach (var p in pts) g.FillRectangle(b, p.X - 2, p.Y - 2, 5, 5);
-                }
-                else if (pts.Length >= 2)
-                {
-                    using (var pen = new Pen(color, Math.Max(1, s.BorderWidth)))
+                    using (var pen = new Pen(s.Color))
                         g.DrawLines(pen, pts);
                 }
             }
@@ -107,16 +87,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             (float)Math.Max(-1e6, Math.Min(1e6, p0 + (v - v0) / (v1 - v0) * (p1 - p0)));
 
         static string Label(double v) => v.ToString("G5");
-
-        void DrawVertical(Graphics g, string text, float x, float yMid)
-        {
-            if (string.IsNullOrEmpty(text)) return;
-            var state = g.Save();
-            g.TranslateTransform(x, yMid);
-            g.RotateTransform(-90);
-            g.DrawString(text, Font, Brushes.Black, 0, 0, new StringFormat { Alignment = StringAlignment.Center });
-            g.Restore(state);
-        }
     }
 
     public class ChartNamedElement
@@ -138,8 +108,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             return item;
         }
 
-        public T this[string name] => this.FirstOrDefault(i => i.Name == name) ?? throw new ArgumentException("No element named " + name);
-
         protected override void InsertItem(int index, T item) { item.Owner = chart; base.InsertItem(index, item); chart.Invalidate(); }
         protected override void SetItem(int index, T item) { item.Owner = chart; base.SetItem(index, item); chart.Invalidate(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); chart.Invalidate(); }
@@ -148,5 +116,4 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class ChartAreaCollection : NamedElementCollection<ChartArea> { internal ChartAreaCollection(Chart c) : base(c) { } }
     public class SeriesCollection : NamedElementCollection<Series> { internal SeriesCollection(Chart c) : base(c) { } }
-    public class LegendCollection : NamedElementCollection<Legend> { internal LegendCollection(Chart c) : base(c) { } }
 }

@@ -5,15 +5,8 @@ using System.Drawing;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
-    public enum AxisEnabled { Auto, True, False }
     public enum AxisType { Primary, Secondary }
-    public enum SeriesChartType { Point, FastPoint, Line, FastLine, Spline }
-
-    public class Legend : ChartNamedElement
-    {
-        public Legend() { }
-        public Legend(string name) { Name = name; }
-    }
+    public enum SeriesChartType { Line }
 
     public class ChartArea : ChartNamedElement
     {
@@ -34,18 +27,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         readonly ChartArea area;
         double minimum = double.NaN, maximum = double.NaN;
-        AxisEnabled enabled;
-        bool startedFromZero = true;
-        string title = "";
 
         internal Axis(ChartArea area) { this.area = area; }
 
         /// <summary>double.NaN: taken from the data of the enabled series on this axis.</summary>
         public double Minimum { get => minimum; set { minimum = value; area.Changed(); } }
         public double Maximum { get => maximum; set { maximum = value; area.Changed(); } }
-        public string Title { get => title; set { title = value; area.Changed(); } }
-        public AxisEnabled Enabled { get => enabled; set { enabled = value; area.Changed(); } }
-        public bool IsStartedFromZero { get => startedFromZero; set { startedFromZero = value; area.Changed(); } }
 
         internal void GetRange(IEnumerable<double> values, out double min, out double max)
         {
@@ -57,7 +44,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 foreach (var v in values)
                     if (!double.IsNaN(v) && !double.IsInfinity(v)) { lo = Math.Min(lo, v); hi = Math.Max(hi, v); }
                 if (lo > hi) { lo = 0; hi = 1; }
-                if (startedFromZero) { lo = Math.Min(lo, 0); hi = Math.Max(hi, 0); }
+                lo = Math.Min(lo, 0);
+                hi = Math.Max(hi, 0);
                 if (lo == hi) { lo -= 1; hi += 1; }
                 if (double.IsNaN(min)) min = lo;
                 if (double.IsNaN(max)) max = hi;
@@ -70,8 +58,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         string chartArea = "";
         SeriesChartType chartType = SeriesChartType.Line;
-        Color color = Color.Empty;
-        int borderWidth = 1;
+        Color color;
         bool enabled = true;
         AxisType yAxisType;
 
@@ -81,10 +68,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public string ChartArea { get => chartArea; set { chartArea = value; Changed(); } }
         public SeriesChartType ChartType { get => chartType; set { chartType = value; Changed(); } }
         public Color Color { get => color; set { color = value; Changed(); } }
-        public int BorderWidth { get => borderWidth; set { borderWidth = value; Changed(); } }
         public bool Enabled { get => enabled; set { enabled = value; Changed(); } }
         public AxisType YAxisType { get => yAxisType; set { yAxisType = value; Changed(); } }
-        public string LegendText { get; set; } = "";
         public DataPointCollection Points { get; }
     }
 
@@ -107,8 +92,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Add(new DataPoint(x, y));
             return Count - 1;
         }
-
-        public int AddY(double y) => AddXY(Count, y);
 
         protected override void InsertItem(int index, DataPoint item) { base.InsertItem(index, item); series.Changed(); }
         protected override void SetItem(int index, DataPoint item) { base.SetItem(index, item); series.Changed(); }

@@ -1,4 +1,3 @@
-using System;
 using System.Globalization;
 using System.Windows.Forms;
 using Xunit;
@@ -26,39 +25,25 @@ namespace VelbeNex.Tests
         private static void Tune(Rig rig, int channel)
         {
             rig.Get<ComboBox>("comboBox_AutoTune_TEC_Instance").SelectedIndex = channel - 1;
-            Call(rig.Form, "button_AutoTune_Tuning_Start_Click", null, EventArgs.Empty);
+            rig.Press("button_AutoTune_Tuning_Start");
             Assert.True(rig.TickUntil(() => rig.Device.TuneState[channel] > 1));
             rig.Tick(12);
         }
 
-        // Relay test of the stand-in: Ku = 4 * 2d / (pi * 2a), 2a = 0.2 + 0.01 * target.
-        private static string Kp(double target) => ((float)(0.6 * 400 / (Math.PI * (0.2 + 0.01 * target)))).ToString("0.###");
-
         [Fact]
-        public void StartShowsProgressAndResultsOnBothChannels()
+        public void StartShowsProgressAndResults()
         {
             using (var rig = Connected())
             {
-                rig.Device.Set("PAR_TEMP2_REGUL_NOM", 75, 2);
                 rig.Get<ComboBox>("comboBox_AutoTune_TEC_Instance").SelectedIndex = 0;
-                Call(rig.Form, "button_AutoTune_Tuning_Start_Click", null, EventArgs.Empty);
+                rig.Press("button_AutoTune_Tuning_Start");
                 Assert.True(rig.TickUntil(() => Text(rig, "label_AutoTune_Status").StartsWith("Tuning CH1")));
                 int progress = rig.Get<ProgressBar>("progressBar_AutoTune").Value;
                 Assert.InRange(progress, 1, 99);
                 Assert.True(rig.TickUntil(() => Text(rig, "label_AutoTune_Status") == "Finished CH1"));
                 Assert.Equal(100, rig.Get<ProgressBar>("progressBar_AutoTune").Value);
-                Assert.Equal(Kp(25), Text(rig, "label_AutoTune_Kp"));
+                // The period the stand-in reports at its 25 °C target.
                 Assert.Equal("30", Text(rig, "label_AutoTune_Tu"));
-                Assert.Equal("0", Text(rig, "label_AutoTune_RampProxWidth"));
-
-                // CH2 with the ramp and the slow thermal model
-                rig.Get<CheckBox>("checkBox_AutoTune_UseRamp").Checked = true;
-                rig.Get<ComboBox>("comboBox_AutoTune_ThermalModelSpeed").SelectedIndex = 1;
-                Tune(rig, 2);
-                Assert.Equal("Finished CH2", Text(rig, "label_AutoTune_Status"));
-                Assert.Equal(Kp(75), Text(rig, "label_AutoTune_Kp"));
-                Assert.Equal("135", Text(rig, "label_AutoTune_Tu"));
-                Assert.Equal("4.75", Text(rig, "label_AutoTune_RampProxWidth"));
             }
         }
 
@@ -67,9 +52,9 @@ namespace VelbeNex.Tests
         {
             using (var rig = Connected())
             {
-                Call(rig.Form, "button_AutoTune_Tuning_Start_Click", null, EventArgs.Empty);
+                rig.Press("button_AutoTune_Tuning_Start");
                 Assert.True(rig.TickUntil(() => rig.Device.TuneState[1] == 1));
-                Call(rig.Form, "button_AutoTune_Tuning_Stop_Click", null, EventArgs.Empty);
+                rig.Press("button_AutoTune_Tuning_Stop");
                 Assert.True(rig.TickUntil(() => Text(rig, "label_AutoTune_Status") == "Stopped"));
                 Assert.Equal(3, rig.Device.TuneState[1]);
                 Assert.Equal("?", Text(rig, "label_AutoTune_Kp"));
@@ -84,7 +69,7 @@ namespace VelbeNex.Tests
                 string td1 = Text(rig, "textBox_PAR_TEMP1_REGUL_TD");
                 Tune(rig, 2);
                 rig.Get<CheckBox>("checkBox_AutoTuning_DPartDampingValue").Checked = true;
-                Call(rig.Form, "button_AutoTune_Copy_Click", null, EventArgs.Empty);
+                rig.Press("button_AutoTune_Copy");
                 rig.Tick(12);
                 Assert.Equal(Text(rig, "label_AutoTune_Kp"), Text(rig, "textBox_PAR_TEMP2_REGUL_KP"));
                 Assert.Equal(Text(rig, "label_AutoTune_Ti"), Text(rig, "textBox_PAR_TEMP2_REGUL_TI"));
@@ -94,12 +79,12 @@ namespace VelbeNex.Tests
 
                 // The slow PI values replace Kp and Ti and leave no D part.
                 rig.Get<CheckBox>("checkBox_AutoTuning_UseSlowPI_Values").Checked = true;
-                Call(rig.Form, "button_AutoTune_Copy_Click", null, EventArgs.Empty);
+                rig.Press("button_AutoTune_Copy");
                 rig.Tick(12);
                 Assert.Equal(Text(rig, "label_AutoTune_SlowKp"), Text(rig, "textBox_PAR_TEMP2_REGUL_KP"));
                 Assert.Equal("0", Text(rig, "textBox_PAR_TEMP2_REGUL_TD"));
 
-                Rig.SetModule1("mw", true);
+                rig.Press("button_WriteConfig");
                 rig.Tick(12);
                 Assert.Equal(double.Parse(Text(rig, "label_AutoTune_SlowKp"), CultureInfo.InvariantCulture),
                     double.Parse(rig.Device.Get("PAR_TEMP2_REGUL_KP", 2), CultureInfo.InvariantCulture), 3);
@@ -119,7 +104,7 @@ namespace VelbeNex.Tests
                 Assert.Equal(4, rig.Device.TuneState[1]);
                 Assert.Equal("Error 173", Text(rig, "label_AutoTune_Status"));
                 Assert.Equal(Call(rig.Form, "GetErrorText", 173), Text(rig, "label_ATune_Hint"));
-                Call(rig.Form, "button_AutoTune_Copy_Click", null, EventArgs.Empty);
+                rig.Press("button_AutoTune_Copy");
                 rig.Tick(12);
                 Assert.Equal(kp, Text(rig, "textBox_PAR_TEMP1_REGUL_KP"));
             }

@@ -87,6 +87,26 @@ namespace VelbeNex.Tests
             return true;
         }
 
+        /// <summary>
+        /// Clicks the button as a user would, its tab pages brought to the front first; a button
+        /// that is disabled, hidden or not on the form (a login's page not yet added) is not clicked.
+        /// </summary>
+        public void Press(string button)
+        {
+            var b = Get<Button>(button);
+            for (Control c = b; c != null; c = c.Parent)
+            {
+                if (c is TabPage page && page.Parent is TabControl tabs)
+                {
+                    tabs.SelectedTab = page;
+                }
+            }
+            if (b.FindForm() == Form)
+            {
+                b.PerformClick();
+            }
+        }
+
         public bool Connected => Module1<bool>("nc");
 
         public T Get<T>(string field) => TestHelpers.Get<T>(Form, field);

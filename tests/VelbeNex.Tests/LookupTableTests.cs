@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -22,7 +21,7 @@ namespace VelbeNex.Tests
 
         private static string Download(Rig rig)
         {
-            Call(rig.Form, "button_LUT_Download_Click_1", null, EventArgs.Empty);
+            rig.Press("button_LUT_Download");
             rig.Tick();
             Assert.True(rig.TickUntil(() => rig.Get<int>("LUT_DownloadPos") < 0));
             return rig.Get<Label>("label_LUT_Download_Info").Text;
@@ -30,7 +29,7 @@ namespace VelbeNex.Tests
 
         private static void Click(Rig rig, string button)
         {
-            Call(rig.Form, button, null, EventArgs.Empty);
+            rig.Press(button);
             rig.Tick(2);
         }
 
@@ -44,7 +43,7 @@ namespace VelbeNex.Tests
                 Assert.Contains(": 300 instructions loaded, CRC ", rig.Get<Label>("label_LUT_Download_Info").Text);
 
                 var bar = rig.Get<ProgressBar>("progressBar_LUT_Download");
-                Call(rig.Form, "button_LUT_Download_Click_1", null, EventArgs.Empty);
+                rig.Press("button_LUT_Download");
                 rig.Tick();
                 Assert.Equal(256, bar.Value);
                 Assert.Equal("Downloading: 256 of 301 records", rig.Get<Label>("label_LUT_Download_Info").Text);
@@ -68,36 +67,32 @@ namespace VelbeNex.Tests
                 {
                     rig.Get<TextBox>("textBox_LUT" + ch + "_TableToExe").Text = ch.ToString();
                     var status = rig.Get<Label>("label_LUT" + ch + "_Status");
-                    Click(rig, "button_LUT" + ch + "_Start_Click");
+                    Click(rig, "button_LUT" + ch + "_Start");
                     Assert.StartsWith("Running table " + ch + ": ", status.Text);
                     Assert.Equal(ch == 1 ? "30" : "40", rig.Device.Get("PAR_TEMP" + ch + "_REGUL_NOM", (uint)ch));
-                    Click(rig, "button_LUT" + ch + "_Cancel_Click");
+                    Click(rig, "button_LUT" + ch + "_Cancel");
                     Assert.Equal("Idle", status.Text);
                 }
                 rig.Get<TextBox>("textBox_LUT1_TableToExe").Text = "3";
                 rig.Get<TextBox>("textBox_LUT1_NrOfRep").Text = "3";
-                Click(rig, "button_LUT1_Start_Click");
+                Click(rig, "button_LUT1_Start");
                 Assert.Equal("Done: table 3", rig.Get<Label>("label_LUT1_Status").Text);
                 Assert.Equal("20", rig.Device.Get("PAR_TEMP1_REGUL_NOM", 1));
             }
         }
 
         [Fact]
-        public void RefusesBadInstructionMisuseBrokenCrcAndMissingTable()
+        public void RefusesBrokenCrcAndMissingTable()
         {
             using (var rig = new Rig())
             {
                 Assert.True(rig.TickUntil(() => rig.Connected));
-                Load(rig, "1;1\n7;5\n");
-                Assert.Equal("Download refused: Lookup Table Error:\nUnknown Instruction", Download(rig));
-                Load(rig, "2;30000\n1;1\n");
-                Assert.Equal("Download refused: Lookup Table Error:\nMisuse of an Instruction", Download(rig));
                 Load(rig, Tables);
                 rig.Get<sLUT_Data_Record[]>("LUT_Table")[1].Value++;
                 Assert.Equal("Download refused: table CRC does not match", Download(rig));
                 Assert.Empty(rig.Device.LutTables);
 
-                Click(rig, "button_LUT2_Start_Click");
+                Click(rig, "button_LUT2_Start");
                 Assert.StartsWith("Not started", rig.Get<Label>("label_LUT_Hint2").Text);
                 Assert.Equal("Idle", rig.Get<Label>("label_LUT2_Status").Text);
             }

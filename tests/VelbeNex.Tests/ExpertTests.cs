@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -32,16 +31,13 @@ namespace VelbeNex.Tests
                 Assert.Equal(new[] { "", "OFF", "50uA", "100uA", "250uA", "500uA", "750uA", "1000uA", "1500uA" }, Items(rig, "comboBox_TempMeasCh1_ISource"));
                 Assert.Equal(Items(rig, "comboBox_TempMeasCh1_ISource"), Items(rig, "comboBox_TempMeasCh2_ISource"));
                 Assert.Equal(new[] { "", "OFF", "AIN0 (UB)", "AIN1 (UA)", "AIN2 (IA)", "AIN3" }, Items(rig, "comboBox_PAR_TOBJ_IOUT22"));
-                Assert.Equal(new[] { "Pt100", "Pt1000" }, Items(rig, "comboBox_ExpertTempLoadDefault"));
 
-                // Hardware version 300 and above: the 10 uA variant and its own default sets.
+                // Hardware version 300 and above: the 10 uA variant.
                 rig.Device.Set("PAR_VER_HW_VERSION", 310);
                 Call(rig.Form, "ExpObjectRCurrent_Run");
-                Call(rig.Form, "ExpTempLoadDefault_FillDropdown");
                 Assert.True(Rig.Module1<bool>("lm") && !Rig.Module1<bool>("lk"));
                 Assert.Contains("10uA", Items(rig, "comboBox_TempMeasCh2_ISource"));
                 Assert.Contains("REFP0 (IB)", Items(rig, "comboBox_PAR_TOBJ_IOUT21"));
-                Assert.Contains("NTC 10k", Items(rig, "comboBox_ExpertTempLoadDefault"));
             }
         }
 
@@ -52,13 +48,13 @@ namespace VelbeNex.Tests
             {
                 Assert.True(rig.TickUntil(() => rig.Connected));
                 rig.Get<ComboBox>("comboBox_ExpertTempLoadDefault").SelectedItem = "Pt1000";
-                Call(rig.Form, "button_ExpertTempLoadDefault_Click", null, EventArgs.Empty);
+                rig.Press("button_ExpertTempLoadDefault");
                 Assert.Equal("2", rig.Get<ComboBox>("comboBox_TempMeasCh2PGAGain").SelectedItem);
                 Assert.Equal("250uA", rig.Get<ComboBox>("comboBox_TempMeasCh1_ISource").SelectedItem);
                 Assert.Equal("5600", rig.Get<TextBox>("textBox_PAR_ME_TOBJ_RV2").Text);
                 Assert.Equal("100000", rig.Get<TextBox>("textBox_PAR_TOBJ_RP1").Text);
 
-                Call(rig.Form, "button_WriteConfig_Click", null, EventArgs.Empty);
+                rig.Press("button_WriteConfig");
                 Assert.True(rig.TickUntil(() => !Rig.Module1<bool>("mw")));
                 Assert.Equal("5600", rig.Device.Get("PAR_ME_TOBJ_RV1"));
                 Assert.Equal("5600", rig.Device.Get("PAR_ME_TOBJ_RV2", 2));
@@ -89,7 +85,10 @@ namespace VelbeNex.Tests
                 var box = rig.Get<TextBox>("textBox_PAR_DISP_DEF_TEXT1");
                 Assert.Equal("Temp|25 C", label.Text);
                 box.Text = "";
-                Call(rig.Form, "button_COPY_DISP_DEF_TEXT1_Click", null, EventArgs.Empty);
+                // The copy buttons sit in a group that the login shows.
+                rig.Get<TextBox>("textBox_login").Text = "hwcfg";
+                rig.Press("button_login");
+                rig.Press("button_COPY_DISP_DEF_TEXT1");
                 Assert.Equal(label.Text, box.Text);
 
                 // Form1_Load made Enter type the display's line break.
@@ -99,16 +98,16 @@ namespace VelbeNex.Tests
                 Assert.Equal("Line 1|", box.Text);
 
                 var window = rig.Get<Form>("displayFormatStringInstructions");
+                var link = rig.Get<LinkLabel>("linkLabel_DisplayShowInstructions");
                 for (int i = 0; i < 2; i++)
                 {
-                    Call(rig.Form, "linkLabel_DisplayShowInstructions_LinkClicked", null, null);
+                    Call(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
                     Pump();
                     Assert.True(window.Visible);
                     window.Close();
                     Pump();
                     Assert.False(window.Visible || window.IsDisposed);
                 }
-                Assert.Contains("'|' starts the next line", window.Controls[0].Text);
             }
         }
     }

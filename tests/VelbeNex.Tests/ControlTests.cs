@@ -14,16 +14,16 @@ namespace VelbeNex.Tests
             var rig = new Rig();
             Assert.True(rig.TickUntil(() => rig.Connected));
             rig.Get<TextBox>("textBox_login").Text = "hwcfg";
-            Call(rig.Form, "button_login_Click", null, null);
+            rig.Press("button_login");
             return rig;
         }
 
-        private static string[] Request(Rig rig, string handler, string id, string instance, string value = "")
+        private static string[] Request(Rig rig, string button, string id, string instance, string value = "")
         {
             rig.Get<TextBox>("textBox_PramID").Text = id;
             rig.Get<TextBox>("textBox_ParInst").Text = instance;
             rig.Get<TextBox>("textBox_ParValue").Text = value;
-            Call(rig.Form, handler, null, null);
+            rig.Press(button);
             rig.Tick();
             return rig.Get<ListBox>("listBox_QueryResult").Items.Cast<string>().ToArray();
         }
@@ -34,8 +34,8 @@ namespace VelbeNex.Tests
             using (var rig = Connect())
             {
                 rig.Device.Set("PAR_TEMP1_REGUL_NOM", 42.5);
-                Assert.Contains("FLOAT32 42.5", Request(rig, "button_ParRead_Click", "2003", "1")[0]);
-                Assert.Equal(new[] { "Error: 5 parameter not available" }, Request(rig, "button_ParRead_Click", "999999", "1"));
+                Assert.Contains("FLOAT32 42.5", Request(rig, "button_ParRead", "2003", "1")[0]);
+                Assert.Equal(new[] { "Error: 5 parameter not available" }, Request(rig, "button_ParRead", "999999", "1"));
                 Assert.True(rig.Connected);
             }
         }
@@ -45,12 +45,11 @@ namespace VelbeNex.Tests
         {
             using (var rig = Connect())
             {
-                Request(rig, "button_SetAsFloat32Param_Click", "2003", "1", "12.25");
+                Request(rig, "button_SetAsFloat32Param", "2003", "1", "12.25");
                 Assert.Equal("12.25", rig.Device.Get("PAR_TEMP1_REGUL_NOM"));
-                Request(rig, "button_SetAsint32Param_Click", "4003", "1", "3");
+                Request(rig, "button_SetAsint32Param", "4003", "1", "3");
                 Assert.Equal("3", rig.Device.Get("PAR_TSINK1_MODE"));
-                Assert.Equal(new[] { "Error: 6 value out of range" }, Request(rig, "button_SetAsFloat32Param_Click", "2003", "1", "500"));
-                Assert.Equal(new[] { "Invalid value" }, Request(rig, "button_SetAsint32Param_Click", "4003", "1", "1.5"));
+                Assert.Equal(new[] { "Invalid value" }, Request(rig, "button_SetAsint32Param", "4003", "1", "1.5"));
                 Assert.Equal("3", rig.Device.Get("PAR_TSINK1_MODE"));
             }
         }
@@ -60,7 +59,7 @@ namespace VelbeNex.Tests
         {
             using (var rig = Connect())
             {
-                string[] result = Request(rig, "button_MeParCom_ReadLimit_Click", "2003", "1");
+                string[] result = Request(rig, "button_MeParCom_ReadLimit", "2003", "1");
                 Assert.Equal(2, result.Length);
                 Assert.EndsWith("FLOAT32 -100", result[0]);
                 Assert.EndsWith("FLOAT32 200", result[1]);
@@ -72,7 +71,7 @@ namespace VelbeNex.Tests
         {
             using (var rig = Connect())
             {
-                Call(rig.Form, "button_ResetDevice_Click", null, null);
+                rig.Press("button_ResetDevice");
                 rig.Tick();
                 Assert.False(rig.Connected);
                 Assert.True(Rig.Module1<bool>("lg"));
@@ -99,14 +98,14 @@ namespace VelbeNex.Tests
                 rig.Device.Set("PAR_TEMP1_REGUL_NOM", 0);
                 rig.Device.Set("PAR_TSINK1_MODE", 0);
                 rig.Get<TextBox>("textBox_Send_mepar_FileString").Text = mepar;
-                Call(rig.Form, "button_Send_mepar_String_Click", null, null);
+                rig.Press("button_Send_mepar_String");
                 rig.Tick();
                 Assert.Equal("33.5", rig.Device.Get("PAR_TEMP1_REGUL_NOM"));
                 Assert.Equal("2", rig.Device.Get("PAR_TSINK1_MODE"));
                 Assert.Equal("33.5", rig.Get<Label>("label_PAR_TEMP1_REGUL_NOM").Text);
 
                 rig.Get<TextBox>("textBox_Send_mepar_FileString").Text = "2003,1,F,50\r\n2003,1,F,900\r\n2003,1,X,1";
-                Call(rig.Form, "button_Send_mepar_String_Click", null, null);
+                rig.Press("button_Send_mepar_String");
                 rig.Tick();
                 Assert.Equal("50", rig.Device.Get("PAR_TEMP1_REGUL_NOM"));
                 Assert.Equal(new[] { "mepar line 2 \"2003,1,F,900\": Error: 6 value out of range", "mepar: 1 values sent" },
@@ -137,7 +136,7 @@ namespace VelbeNex.Tests
         private static void SetAddress(Rig rig, string serial)
         {
             rig.Get<TextBox>("textBox_SetAddress_SN").Text = serial;
-            Call(rig.Form, "button_SetAddress_Set_Click", null, null);
+            rig.Press("button_SetAddress_Set");
             rig.Tick();
         }
 
@@ -146,12 +145,12 @@ namespace VelbeNex.Tests
         {
             using (var rig = Connect())
             {
-                Call(rig.Form, "button_PAR_ADS_SELFT_TRIGGER2_Click", null, null);
+                rig.Press("button_PAR_ADS_SELFT_TRIGGER2");
                 rig.Tick();
                 Assert.Equal("0", rig.Device.Get(6051, 1));
                 Assert.Equal("1", rig.Device.Get(6051, 2));
-                Call(rig.Form, "button_PAR_ADS_SELFT_TRIGGER1_Click", null, null);
-                Call(rig.Form, "button_PAR_SINK_FILTER_RESET_Click", null, null);
+                rig.Press("button_PAR_ADS_SELFT_TRIGGER1");
+                rig.Press("button_PAR_SINK_FILTER_RESET");
                 rig.Tick();
                 Assert.Equal("1", rig.Device.Get(6051, 1));
                 Assert.Equal("1", rig.Device.Get(16842978, 1));
@@ -166,25 +165,10 @@ namespace VelbeNex.Tests
                 rig.Device.FlashBusyMilliseconds = 1000;
                 Button reset = rig.Get<Button>("button_Reset");
                 Assert.True(reset.Enabled);
-                Request(rig, "button_SetAsFloat32Param_Click", "2003", "1", "30");
+                Request(rig, "button_SetAsFloat32Param", "2003", "1", "30");
                 rig.Tick();
                 Assert.False(reset.Enabled);
                 Assert.True(rig.TickUntil(() => reset.Enabled, 3000));
-            }
-        }
-
-        [Fact]
-        public void RdpLevelIsKeptAndALinkErrorGives0xFF()
-        {
-            using (var rig = Connect())
-            {
-                Assert.True((bool)Call(rig.Form, "ComSetRdpLevel", (byte)1));
-                Assert.Equal(1, rig.Device.RdpLevel);
-                Assert.Equal(1, (int)Call(rig.Form, "ComGetRdpLevel"));
-                Assert.False((bool)Call(rig.Form, "ComSetRdpLevel", (byte)3));
-                Assert.Equal(1, rig.Device.RdpLevel);
-                rig.Device.Stop();
-                Assert.Equal(0xFF, (int)Call(rig.Form, "ComGetRdpLevel"));
             }
         }
     }

@@ -51,7 +51,7 @@ namespace VelbeNex.Tests
                 Assert.False(rig.Connected);
 
                 rig.Device.InBootloader = true;
-                Call(rig.Form, "ChangeServiceCommunication");
+                rig.Press("button_SetDeviceAddressForServiceCom");
                 Assert.True(rig.TickUntil(() => Rig.Module1<bool>("nb")));
                 Assert.False(rig.Connected);
             }
@@ -76,7 +76,7 @@ namespace VelbeNex.Tests
             using (var rig = new Rig())
             {
                 Assert.True(rig.TickUntil(() => rig.Connected));
-                Rig.SetModule1("mv", true);
+                rig.Press("button_Reset");
                 rig.Tick();
                 Assert.True(rig.TickUntil(() => rig.Device.Restarts == 1 && rig.Connected));
                 Assert.False(Rig.Module1<bool>("lg"));

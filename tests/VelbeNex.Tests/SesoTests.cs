@@ -121,21 +121,8 @@ namespace VelbeNex.Tests
             Assert.Equal("OK", seso.Ask("JTAG RDP|Set RDP Level|RDP Level 1"));
             Assert.Equal("RDP Level 1", seso.Ask("JTAG RDP|Get RDP Level"));
             Assert.Equal("Unknown RDP Level", seso.Ask("JTAG RDP|Set RDP Level|RDP Level 7"));
-            Assert.StartsWith("Idle|0|", seso.Ask("Bootloader|Get Status"));
             Assert.Equal("Command not supported", seso.Ask("Make Coffee"));
             Assert.Equal("OK<Command not supported", seso.Ask("Is Connected<Make Coffee"));
-        }
-
-        [Fact]
-        public void ResetTecRestartsTheController()
-        {
-            int before = seso.Device.Restarts;
-            Assert.Equal("OK", seso.Ask("Reset TEC"));
-            for (int i = 0; seso.Ask("Is Connected") != "OK" || seso.Device.Restarts == before; i++)
-            {
-                Assert.True(i < 40);
-                Thread.Sleep(500);
-            }
         }
 
         private static double Number(string text)

@@ -13,9 +13,9 @@ namespace VelbeNex.Tests
 {
     public class LoggingTests
     {
-        private static void Click(Rig rig, string handler)
+        private static void ChartTick(Rig rig)
         {
-            Call(rig.Form, handler, null, EventArgs.Empty);
+            Call(rig.Form, "timer_ChartRun_Tick", null, EventArgs.Empty);
         }
 
         private static string[] Split(string line)
@@ -40,9 +40,9 @@ namespace VelbeNex.Tests
             {
                 var table = rig.Get<DataSet>("dataSet1").Tables["TMonitor"];
                 rig.Get<TextBox>("textBox_MonitorLoggingInterval").Text = "100";
-                Click(rig, "button_SetMonitorlogIntervall_Click");
+                rig.Press("button_SetMonitorlogIntervall");
                 Assert.Equal("100", rig.Get<Label>("label_MonitorLoggingInterval").Text);
-                Click(rig, "button_ClearMonitorData_Click");
+                rig.Press("button_ClearMonitorData");
                 Assert.Equal(0, table.Rows.Count);
 
                 var watch = Stopwatch.StartNew();
@@ -56,7 +56,7 @@ namespace VelbeNex.Tests
 
                 // Text that is no interval keeps the timer's; no rows while not connected.
                 rig.Get<TextBox>("textBox_MonitorLoggingInterval").Text = "0";
-                Click(rig, "button_SetMonitorlogIntervall_Click");
+                rig.Press("button_SetMonitorlogIntervall");
                 Assert.Equal("100", rig.Get<Label>("label_MonitorLoggingInterval").Text);
                 rig.Get<Timer>("timer_SaveMoniData").Enabled = false;
                 int rows = table.Rows.Count;
@@ -67,7 +67,7 @@ namespace VelbeNex.Tests
         }
 
         [Fact]
-        public void ExportWritesMainOrAllColumnsAndClearEmptiesTheTable()
+        public void ExportWritesMainOrAllColumns()
         {
             using (var rig = Connected())
             {
@@ -96,9 +96,6 @@ namespace VelbeNex.Tests
                 {
                     File.Delete(path);
                 }
-
-                Click(rig, "button_ClearMonitorData_Click");
-                Assert.Equal(0, table.Rows.Count);
             }
         }
 
@@ -112,18 +109,18 @@ namespace VelbeNex.Tests
             {
                 using (var rig = Connected())
                 {
-                    Click(rig, "button_StartLogFile_Click");
+                    rig.Press("button_StartLogFile");
                     name = rig.Get<Label>("label_log_file").Text;
                     Assert.StartsWith(Path.GetTempPath(), name);
                     rig.Tick(3);
-                    Click(rig, "button_StopLogFile_Click");
+                    rig.Press("button_StopLogFile");
                     string[] lines = File.ReadAllLines(name);
                     Assert.Equal(4, lines.Length);
                     Assert.Equal("31.5", lines[3].Split('\t')[1]);
 
                     // Stopped: ticks and a second stop leave the closed file alone.
                     rig.Tick(3);
-                    Click(rig, "button_StopLogFile_Click");
+                    rig.Press("button_StopLogFile");
                     Assert.Equal(4, File.ReadAllLines(name).Length);
                 }
             }
@@ -151,10 +148,10 @@ namespace VelbeNex.Tests
                     series.Points.Clear();
                 }
                 rig.Get<TextBox>("textBox_Chart_Temp_NrOfPoints").Text = "3";
-                Click(rig, "button_Chart_Temp_Set_Click");
+                rig.Press("button_Chart_Temp_Set");
                 for (int i = 0; i < 5; i++)
                 {
-                    Click(rig, "timer_ChartRun_Tick");
+                    ChartTick(rig);
                 }
                 Assert.All(chart.Series, s => Assert.Equal(3, s.Points.Count));
                 Assert.Equal(31.5, chart.Series[0].Points[2].YValues[0]);
@@ -165,10 +162,10 @@ namespace VelbeNex.Tests
                 rig.Device.Set("PAR_OBJ2_TEMPERATURE", 5000, 2);
                 rig.Tick();
                 rig.Get<CheckBox>("checkBox_Chart_Temp_AutoScroll").Checked = false;
-                Click(rig, "timer_ChartRun_Tick");
+                ChartTick(rig);
                 Assert.Equal(25, chart.Series[1].Points[2].YValues[0]);
                 rig.Get<CheckBox>("checkBox_Chart_Temp_AutoScroll").Checked = true;
-                Click(rig, "timer_ChartRun_Tick");
+                ChartTick(rig);
                 Assert.Equal(1000, chart.Series[1].Points[2].YValues[0]);
 
                 var box = rig.Get<CheckBox>("checkBox_Chart_ObjTemp1");
@@ -191,7 +188,7 @@ namespace VelbeNex.Tests
                 rig.Get<CheckBox>("checkBox_Chart_Aux_Left_AutoScale").Checked = false;
                 rig.Get<TextBox>("textBox_Chart_Aux_Left_Min").Text = "5";
                 rig.Get<TextBox>("textBox_Chart_Aux_Left_Max").Text = "1";
-                Click(rig, "button_Chart_Temp_Set_Click");
+                rig.Press("button_Chart_Temp_Set");
 
                 Assert.Equal(10, chart.ChartAreas[0].AxisY.Minimum);
                 Assert.Equal(40, chart.ChartAreas[0].AxisY.Maximum);

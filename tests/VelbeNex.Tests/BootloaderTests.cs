@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -28,7 +27,7 @@ namespace VelbeNex.Tests
 
         private static void Update(Rig rig)
         {
-            Call(rig.Form, "button_UpdateDevice_Click", null, EventArgs.Empty);
+            rig.Press("button_UpdateDevice");
             Assert.True(rig.TickUntil(() => !Rig.Module1<bool>("mu")));
         }
 

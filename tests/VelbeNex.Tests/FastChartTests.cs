@@ -41,7 +41,7 @@ namespace VelbeNex.Tests
                 Assert.Equal(1000, Get<float[][]>(rig.Device, "ring").Length);
                 Thread.Sleep(300);
 
-                Call(rig.Form, "button_FastChartLoadData_Click", null, EventArgs.Empty);
+                rig.Press("button_FastChartLoadData");
                 Assert.True(rig.TickUntil(() => !Rig.Module1<bool>("me")));
                 var chart = rig.Get<Chart>("chart2");
                 int count = chart.Series[0].Points.Count;
@@ -105,7 +105,7 @@ namespace VelbeNex.Tests
 
                 rig.Device.Start();
                 Assert.True(rig.TickUntil(() => rig.Connected && entries() >= 20));
-                Rig.SetModule1("mv", true);
+                rig.Press("button_Reset");
                 Assert.True(rig.TickUntil(() => !rig.Connected));
                 int before = entries();
                 Assert.True(rig.TickUntil(() => rig.Connected && entries() > before + 10));

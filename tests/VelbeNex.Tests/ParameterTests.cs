@@ -27,7 +27,7 @@ namespace VelbeNex.Tests
                     Assert.NotEqual(SystemColors.Window, box.BackColor);
                 }
                 box.Text = "300";
-                Rig.SetModule1("mw", true);
+                rig.Press("button_WriteConfig");
                 rig.Tick();
                 Assert.Equal("25", rig.Device.Get("PAR_TEMP1_REGUL_NOM"));
             }
@@ -54,14 +54,14 @@ namespace VelbeNex.Tests
             {
                 Assert.True(rig.TickUntil(() => rig.Connected));
                 rig.Get<TextBox>("textBox_PAR_MIN_FW_VERSION").Text = "7";
-                Rig.SetModule1("mw", true);
+                rig.Press("button_WriteConfig");
                 rig.Tick();
                 Assert.Equal("0", rig.Device.Get("PAR_MIN_FW_VERSION"));
 
                 rig.Get<TextBox>("textBox_login").Text = "hwcfg";
-                Call(rig.Form, "button_login_Click", null, null);
+                rig.Press("button_login");
                 rig.Get<TextBox>("textBox_PAR_MIN_FW_VERSION").Text = "7";
-                Rig.SetModule1("mw", true);
+                rig.Press("button_WriteConfig");
                 rig.Tick();
                 Assert.Equal("7", rig.Device.Get("PAR_MIN_FW_VERSION"));
             }

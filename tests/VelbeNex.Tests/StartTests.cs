@@ -19,7 +19,7 @@ namespace VelbeNex.Tests
 
                 var login = Get<TextBox>(form, "textBox_login");
                 login.Text = "hwcfg";
-                Call(form, "textBox_login_KeyDown", login, new KeyEventArgs(Keys.Return));
+                Call(login, "OnKeyDown", new KeyEventArgs(Keys.Return));
                 Pump();
 
                 Assert.Contains(Get<TabPage>(form, "tabPage_ME"), tabs.TabPages.Cast<TabPage>());

@@ -13,7 +13,7 @@ namespace VelbeNex
         /// <summary>
         /// Creates the controls that are not parameter controls (those come from
         /// InitializeMeParComponents), the tab pages and group boxes, the timers and dialogs, and
-        /// wires the handlers. Layout: every tab page holds one FlowLayoutPanel for its group boxes;
+        /// wires the handlers (the lookup-table buttons' in eventLUT). Layout: every tab page holds one FlowLayoutPanel for its group boxes;
         /// every group box holds one top-down FlowLayoutPanel (its Controls[0]) for its controls.
         /// A group box sits on the tab page declared before it in Form1.cs, a control in the group
         /// box declared before it, unless that puts it away from the job it serves. tabPage_ME, tabPage_Control and tabPage_Debug start outside

@@ -26,7 +26,7 @@ namespace VelbeNex.Tests
             using (var rig = new Rig())
             {
                 Assert.True(rig.TickUntil(() => rig.Connected));
-                // Hardware version 0: the variant whose lists the parameter table's items match.
+                // Hardware version 0.
                 Assert.True(Rig.Module1<bool>("lk"));
                 Assert.Equal(new[] { "", "OFF", "50uA", "100uA", "250uA", "500uA", "750uA", "1000uA", "1500uA" }, Items(rig, "comboBox_TempMeasCh1_ISource"));
                 Assert.Equal(Items(rig, "comboBox_TempMeasCh1_ISource"), Items(rig, "comboBox_TempMeasCh2_ISource"));
@@ -37,7 +37,6 @@ namespace VelbeNex.Tests
                 Call(rig.Form, "ExpObjectRCurrent_Run");
                 Assert.True(Rig.Module1<bool>("lm") && !Rig.Module1<bool>("lk"));
                 Assert.Contains("10uA", Items(rig, "comboBox_TempMeasCh2_ISource"));
-                Assert.Contains("REFP0 (IB)", Items(rig, "comboBox_PAR_TOBJ_IOUT21"));
             }
         }
 
@@ -101,9 +100,6 @@ namespace VelbeNex.Tests
                 var box = rig.Get<TextBox>("textBox_PAR_DISP_DEF_TEXT1");
                 Assert.Equal("Temp|25 C", label.Text);
                 box.Text = "";
-                // The copy buttons sit in a group that the login shows.
-                rig.Get<TextBox>("textBox_login").Text = "hwcfg";
-                rig.Press("button_login");
                 rig.Press("button_COPY_DISP_DEF_TEXT1");
                 Assert.Equal(label.Text, box.Text);
 

@@ -1727,8 +1727,6 @@ namespace VelbeNex
             // tabPage_Advanced: its group boxes above tabControl_Expert
             // 
             page = this.NewPagePanel(this.tabPage_Advanced, "tabPage_Advanced", "Advanced");
-            page.AutoSize = true;
-            page.Dock = DockStyle.Top;
             this.AddGroupBox(page, this.groupBox65, "groupBox65", "CH2 Object Sensor Range");
             this.AddGroupBox(page, this.groupBox64, "groupBox64", "CH1 Object Sensor Range");
             this.AddGroupBox(page, this.groupBox70, "groupBox70", "CH2 Sink Sensor Range");
@@ -1905,8 +1903,6 @@ namespace VelbeNex
             // tabPage_GPIO: tabControl_GPIO fills it
             // 
             page = this.NewPagePanel(this.tabPage_GPIO, "tabPage_GPIO", "GPIO");
-            page.AutoSize = true;
-            page.Dock = DockStyle.Top;
             this.tabPage_GPIO.Controls.Add(this.tabControl_GPIO);
             this.tabControl_GPIO.BringToFront();
             // 
@@ -2040,16 +2036,19 @@ namespace VelbeNex
         #endregion
 
         /// <summary>
-        /// Gives a tab page its name and text and the one flow panel (Dock Fill, AutoScroll) that
+        /// Gives a tab page its name and text and the one flow panel (Dock Top, AutoSize) that
         /// holds its group boxes; controls passed here sit on the page before the group boxes.
+        /// The page scrolls, not the panel: Mono lays out a scrolled flow panel with all its rows
+        /// at the top, so each layout (a label's new text) put a scrolled page back to its top.
         /// </summary>
         private FlowLayoutPanel NewPagePanel(TabPage page, string name, string text, params Control[] controls)
         {
             FlowLayoutPanel panel = new FlowLayoutPanel();
-            panel.AutoScroll = true;
-            panel.Dock = DockStyle.Fill;
+            panel.AutoSize = true;
+            panel.Dock = DockStyle.Top;
             panel.WrapContents = true;
             panel.Controls.AddRange(controls);
+            page.AutoScroll = true;
             page.Controls.Add(panel);
             page.Name = name;
             page.Text = text;

@@ -1792,10 +1792,6 @@ namespace VelbeNex
             // tabPage_TempMeas
             // 
             page = this.NewPagePanel(this.tabPage_TempMeas, "tabPage_TempMeas", "Temperature Measurement");
-            // 
-            // tabPage_LUT
-            // 
-            page = this.NewPagePanel(this.tabPage_LUT, "tabPage_LUT", "Lookup Table");
             this.AddGroupBox(page, this.groupBox69, "groupBox69", "CH2 Object Measurement",
                 NewCaption("Current Source:"), this.label_TempMeasCh2_ISource, this.comboBox_TempMeasCh2_ISource,
                 NewCaption("PGA Gain:"), this.label_TempMeasCh2PGAGain, this.comboBox_TempMeasCh2PGAGain);
@@ -1803,6 +1799,10 @@ namespace VelbeNex
                 NewCaption("Current Source:"), this.label_TempMeasCh1_ISource, this.comboBox_TempMeasCh1_ISource,
                 NewCaption("PGA Gain:"), this.label_TempMeasCh1PGAGain, this.comboBox_TempMeasCh1PGAGain,
                 this.checkBox_ImportExpertSettings);
+            // 
+            // tabPage_LUT
+            // 
+            page = this.NewPagePanel(this.tabPage_LUT, "tabPage_LUT", "Lookup Table");
             this.AddGroupBox(page, this.groupBox87, "groupBox87", "CH2 Lookup Table");
             this.AddGroupBox(page, this.groupBox88, "groupBox88", "CH2 Table Execution",
                 NewCaption("Table:"), this.textBox_LUT2_TableToExe, NewCaption("Repetitions:"), this.textBox_LUT2_NrOfRep,
@@ -1849,7 +1849,6 @@ namespace VelbeNex
             this.AddGroupBox(page, this.groupBox52, "groupBox52", "Firmware Update",
                 this.button_LoadHex, NewCaption("File:"), this.textBox_BootloaderPath, this.button_UpdateDevice,
                 this.progressBar_Bootloader, this.label_BootloaderStatus);
-            this.AddGroupBox(page, this.groupBox53, "groupBox53", "Parameter Access");
             // 
             // tabPage_Temp_PID
             // 

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.CompilerServices;
@@ -1047,8 +1048,9 @@ namespace VelbeNex
 
 			string EnteredPassword = textBox_login.Text;
 
-			EnteredPassword = string.IsInterned(EnteredPassword);
-			if (EnteredPassword == "hwcfg")
+			// The password is the LoginPassword setting of the program's configuration file.
+			KeyValueConfigurationElement Password = ConfigurationManager.OpenExeConfiguration(GetType().Assembly.Location).AppSettings.Settings["LoginPassword"];
+			if (Password != null && EnteredPassword == Password.Value)
 			{
 				tabControl1.TabPages.Add(tabPage_ME); //ME
                 tabControl1.TabPages.Add(tabPage_Control);

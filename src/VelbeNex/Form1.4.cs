@@ -445,7 +445,7 @@ namespace VelbeNex
 					{
 						case 0:
 						{
-							TcpListener listener = new TcpListener(IPAddress.Any, Module1.lh);
+							TcpListener listener = new TcpListener(IPAddress.Loopback, Module1.lh);
 							SeSoTCP_Listener = listener;
 							listener.Start();
 							Module1.ke = 1;
@@ -464,7 +464,14 @@ namespace VelbeNex
 						case 2:
 						{
 							SeSoTCP_TxMesssage = ">";
-							if (SeSoTCP_Stream.DataAvailable)
+							// A closed connection reads as readable with no data: wait for the next client.
+							if (SeSoTCP_Client.Client.Poll(0, SelectMode.SelectRead) && SeSoTCP_Client.Available == 0)
+							{
+								SeSoTCP_Stream.Close();
+								SeSoTCP_Client.Close();
+								Module1.ke = 1;
+							}
+							else if (SeSoTCP_Stream.DataAvailable)
 							{
 								byte[] array = new byte[1024];
 								int data = SeSoTCP_Stream.Read(array, 0, array.Length);
@@ -481,7 +488,7 @@ namespace VelbeNex
 										{
 											startIndex = position;
 										}
-										if (SeSoTCP_RxMessage[position] == '\r')
+										if (SeSoTCP_RxMessage[position] == '\r' && startIndex != -1)
 										{
 											endIndex = position;
 											break;
@@ -517,8 +524,17 @@ namespace VelbeNex
 							string text2 = SeSoTCP_TxMesssage + Environment.NewLine;
 							SeSoTCP_TxMesssage = text2;
 							byte[] bytes = Encoding.ASCII.GetBytes(text2);
-							SeSoTCP_Stream.Write(bytes, 0, bytes.Length);
-							Module1.ke = 2;
+							try
+							{
+								SeSoTCP_Stream.Write(bytes, 0, bytes.Length);
+								Module1.ke = 2;
+							}
+							catch (IOException)
+							{
+								SeSoTCP_Stream.Close();
+								SeSoTCP_Client.Close();
+								Module1.ke = 1;
+							}
 							break;
 					}
 					GC.KeepAlive(this);

@@ -15,8 +15,8 @@ namespace VelbeNex.Tests
     {
         public readonly Device Device = new Device(Rig.Port);
         private readonly Process program;
-        private readonly TcpClient client = new TcpClient();
-        private readonly StreamReader reader;
+        private TcpClient client;
+        private StreamReader reader;
 
         public SesoProgram()
         {
@@ -25,6 +25,19 @@ namespace VelbeNex.Tests
             var start = new ProcessStartInfo("mono", "\"" + exe + "\" /IP 127.0.0.1") { UseShellExecute = false };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
             program = Process.Start(start);
+            Connect();
+            for (int i = 0; Ask("Is Connected") != "OK"; i++)
+            {
+                Assert.True(i < 60, "the program does not connect to the stand-in");
+                Thread.Sleep(500);
+            }
+        }
+
+        /// <summary>Closes the client, if any, and connects a new one.</summary>
+        public void Connect()
+        {
+            client?.Close();
+            client = new TcpClient();
             for (int i = 0; !client.Connected; i++)
             {
                 try
@@ -36,13 +49,7 @@ namespace VelbeNex.Tests
                     Thread.Sleep(500);
                 }
             }
-            client.ReceiveTimeout = 20000;
             reader = new StreamReader(client.GetStream(), Encoding.ASCII);
-            for (int i = 0; Ask("Is Connected") != "OK"; i++)
-            {
-                Assert.True(i < 60, "the program does not connect to the stand-in");
-                Thread.Sleep(500);
-            }
         }
 
         /// <summary>Sends ">command\r" and returns the answer without its ">" and line end.</summary>
@@ -50,7 +57,10 @@ namespace VelbeNex.Tests
         {
             byte[] bytes = Encoding.ASCII.GetBytes(">" + command + "\r");
             client.GetStream().Write(bytes, 0, bytes.Length);
-            string answer = reader.ReadLine();
+            // Mono's socket read can outlast ReceiveTimeout, so the wait for the answer has its own limit.
+            var line = reader.ReadLineAsync();
+            Assert.True(line.Wait(20000), "no answer to " + command);
+            string answer = line.Result;
             Assert.StartsWith(">", answer);
             return answer.Substring(1);
         }
@@ -107,6 +117,15 @@ namespace VelbeNex.Tests
             Assert.Contains("PAR_TEMP1_REGUL_NOM", File.ReadAllText(path));
             Assert.Equal("OK", seso.Ask("Import Config|" + path));
             Assert.NotEqual("OK", seso.Ask("Import Config|" + path + ".missing"));
+
+            // Expert temperature-measurement settings come from the file only after "Yes".
+            seso.Device.Set("PAR_TO1_ADCADJ_A0", 0.75);
+            Assert.Equal("OK", seso.Ask("Read Config"));
+            Assert.Equal("OK", seso.Ask("Export Config|" + path));
+            seso.Device.Set("PAR_TO1_ADCADJ_A0", 0.25);
+            Assert.Equal("OK", seso.Ask("Read Config"));
+            Assert.Equal("OK<OK<OK", seso.Ask("Import Expert TMeas|Yes<Import Config|" + path + "<Write Config"));
+            Assert.Equal("0.75", seso.Device.Get("PAR_TO1_ADCADJ_A0"));
         }
 
         [Fact]
@@ -123,6 +142,10 @@ namespace VelbeNex.Tests
             Assert.Equal("Unknown RDP Level", seso.Ask("JTAG RDP|Set RDP Level|RDP Level 7"));
             Assert.Equal("Command not supported", seso.Ask("Make Coffee"));
             Assert.Equal("OK<Command not supported", seso.Ask("Is Connected<Make Coffee"));
+
+            // The program serves the next client once this one has closed its connection.
+            seso.Connect();
+            Assert.Equal("OK", seso.Ask("Is Connected"));
         }
 
         private static double Number(string text)

@@ -447,8 +447,16 @@ namespace VelbeNex
 						{
 							TcpListener listener = new TcpListener(IPAddress.Loopback, Module1.lh);
 							SeSoTCP_Listener = listener;
-							listener.Start();
-							Module1.ke = 1;
+							try
+							{
+								listener.Start();
+								Module1.ke = 1;
+							}
+							catch (SocketException)
+							{
+								// Another program holds the port: this one runs on without the SeSo server.
+								Module1.li = false;
+							}
 							break;
 						}
 						case 1:

@@ -148,6 +148,17 @@ namespace VelbeNex.Tests
             Assert.Equal("OK", seso.Ask("Is Connected"));
         }
 
+        [Fact]
+        public void SecondProgramRunsOnBesideTheFirst()
+        {
+            // The fixture's program holds the SeSo port; one more program started beside it goes on without it.
+            using (var rig = new Rig(false))
+            {
+                rig.Tick(3);
+            }
+            Assert.Equal("OK", seso.Ask("Is Connected"));
+        }
+
         private static double Number(string text)
         {
             Assert.True(double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double value), text);

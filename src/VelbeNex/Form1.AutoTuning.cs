@@ -21,27 +21,27 @@ namespace VelbeNex
 
         private void AutoTune_Run()
         {
-            if (Module1.mp)
+            if (Module1.AutoTuneStartRequest)
             {
-                Module1.mp = false;
+                Module1.AutoTuneStartRequest = false;
                 ResetAutoTuning_UI();
                 ResetATuneRampPlot();
                 ATuneInstance = (uint)comboBox_AutoTune_TEC_Instance.SelectedIndex + 1;
                 ATuneRunning = MeSet("AT" + ATuneInstance.ToString("X2") + (checkBox_AutoTune_UseRamp.Checked ? "1" : "0")
-                    + Math.Max(0, comboBox_AutoTune_ThermalModelSpeed.SelectedIndex), (byte)Module1.na);
+                    + Math.Max(0, comboBox_AutoTune_ThermalModelSpeed.SelectedIndex), (byte)Module1.DeviceAddress);
                 label_AutoTune_Status.Text = ATuneRunning ? "Starting CH" + ATuneInstance : "Start failed";
             }
-            if (Module1.mo)
+            if (Module1.AutoTuneStopRequest)
             {
-                Module1.mo = false;
+                Module1.AutoTuneStopRequest = false;
                 if (ATuneRunning)
                 {
-                    MeSet("AX" + ATuneInstance.ToString("X2"), (byte)Module1.na);
+                    MeSet("AX" + ATuneInstance.ToString("X2"), (byte)Module1.DeviceAddress);
                 }
             }
-            if (Module1.mn)
+            if (Module1.AutoTuneCopyRequest)
             {
-                Module1.mn = false;
+                Module1.AutoTuneCopyRequest = false;
                 AutoTune_Copy();
             }
             if (!ATuneRunning || !MeQuery("?AS" + ATuneInstance.ToString("X2")) || RxPayload.Length != 6)

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Text;
 
 // Firmware update from an Intel HEX file: BootloaderRun calls BootloaderExec, one step per call,
-// while Module1.mu is set (button_UpdateDevice, SeSo "Bootloader|Start|<path>").
+// while Module1.FirmwareUpdateRunning is set (button_UpdateDevice, SeSo "Bootloader|Start|<path>").
 // Bootloader commands (service frames):
 //   BE                       enter the bootloader: it forgets what it received, ?IF answers 'B'
 //   BW record                one record of the file: its hex digits after the ':'
@@ -48,9 +48,9 @@ namespace VelbeNex
                     label_BootloaderStatus.Text = "Starting the bootloader";
                     if (BootloaderQuery("BE"))
                     {
-                        Module1.nc = false;
+                        Module1.DeviceConnected = false;
                         IdentifyDevice();
-                        if (!Module1.nb)
+                        if (!Module1.BootloaderConnected)
                         {
                             BootloaderErrorGeneral("The device does not start its bootloader.");
                         }
@@ -62,9 +62,9 @@ namespace VelbeNex
                     if (BootloaderQuery("BC" + BootloaderSum.ToString("X8")) && !BootloaderFlagsSet())
                     {
                         BootloaderSeSoTcpStatus = BootloaderSeSoTcpStatuses.Successful;
-                        Module1.mu = false;
+                        Module1.FirmwareUpdateRunning = false;
                         // CommunicationManagement resets the controller, which starts the new firmware.
-                        Module1.mv = true;
+                        Module1.ResetRequest = true;
                     }
                     return;
                 }
@@ -104,7 +104,7 @@ namespace VelbeNex
             }
             finally
             {
-                if (!Module1.mu && BootloaderBinaryReader != null)
+                if (!Module1.FirmwareUpdateRunning && BootloaderBinaryReader != null)
                 {
                     FirmwareSource_fclose();
                 }
@@ -117,7 +117,7 @@ namespace VelbeNex
             byte[] bytes = Encoding.ASCII.GetBytes(payload);
             fixed (byte* p = bytes)
             {
-                if (BL_Query((byte)Module1.na, (uint)bytes.Length, p) && Module1.nd)
+                if (BL_Query((byte)Module1.DeviceAddress, (uint)bytes.Length, p) && Module1.ComOpen)
                 {
                     return true;
                 }

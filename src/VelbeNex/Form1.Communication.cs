@@ -13,15 +13,15 @@ namespace VelbeNex
 
 
     /// <summary>
-    /// Closes the log file only when Module1.lz is not a null pointer, and clears Module1.lz so
+    /// Closes the log file only when Module1.LogFile is not a null pointer, and clears Module1.LogFile so
     /// nothing more is written to it.
     /// </summary>
     private unsafe void Stop_Log_file() // needs to be non-static
     {
-      if (Module1.lz != (FILE*)0)
+      if (Module1.LogFile != (FILE*)0)
       {
-        Module1.fclose(Module1.lz);
-        Module1.lz = (FILE*)0;
+        Module1.fclose(Module1.LogFile);
+        Module1.LogFile = (FILE*)0;
       }
     }
 
@@ -249,12 +249,12 @@ namespace VelbeNex
     }
 
     /// <summary>
-    /// While Module1.nd is false, every query and set wrapper below returns success without sending
+    /// While Module1.ComOpen is false, every query and set wrapper below returns success without sending
     /// anything.
     /// </summary>
     private unsafe bool BL_Query(byte adress, uint Length, byte* ucTx_Data) // needs to be non-static
     {
-      if (!Module1.nd)
+      if (!Module1.ComOpen)
       {
         return true;
       }
@@ -270,7 +270,7 @@ namespace VelbeNex
     private unsafe bool ME_Query(byte adress, uint Length, byte* ucTx_Data)
     {
       bool flag;
-      if (!Module1.nd)
+      if (!Module1.ComOpen)
       {
         flag = true;
       }
@@ -283,12 +283,12 @@ namespace VelbeNex
 
     private unsafe byte ME_Set(byte adress, uint Length, byte* ucTx_Data)
     {
-      return (!Module1.nd) ? ((byte)1) : ((checkBox_DisableSericeCom.Checked == true) ? Control_Set(0, Length, ucTx_Data) : Service_Set(adress, Length, ucTx_Data));
+      return (!Module1.ComOpen) ? ((byte)1) : ((checkBox_DisableSericeCom.Checked == true) ? Control_Set(0, Length, ucTx_Data) : Service_Set(adress, Length, ucTx_Data));
     }
 
     private unsafe bool Service_Query(byte adress, uint Length, byte* ucTx_Data)
     {
-      if (!Module1.nd)
+      if (!Module1.ComOpen)
       {
         return true;
       }
@@ -299,7 +299,7 @@ namespace VelbeNex
 
     private unsafe byte Service_Set(byte adress, uint Length, byte* ucTx_Buffer)
     {
-      if (!Module1.nd)
+      if (!Module1.ComOpen)
       {
         return 1;
       }
@@ -308,7 +308,7 @@ namespace VelbeNex
 
     private unsafe bool Control_Query(byte adress, uint Length, byte* ucTx_Data)
     {
-      if (!Module1.nd)
+      if (!Module1.ComOpen)
       {
         return true;
       }
@@ -317,7 +317,7 @@ namespace VelbeNex
 
     private unsafe byte Control_Set(byte adress, uint ucLength, byte* ucTx_Buffer)
     {
-      if (!Module1.nd)
+      if (!Module1.ComOpen)
       {
         return 1;
       }
@@ -326,14 +326,14 @@ namespace VelbeNex
 
     private unsafe bool _Query(sbyte type, byte adress, uint Length, byte* ucTx_Data)
     {
-      if (!Module1.nd)
+      if (!Module1.ComOpen)
       {
         return true;
       }
-      // The caller's address is always replaced by Module1.na. Queries therefore go only to the
+      // The caller's address is always replaced by Module1.DeviceAddress. Queries therefore go only to the
       // configured device address.
-      adress = (byte)Module1.na;
-      if (Module1.ls)
+      adress = (byte)Module1.DeviceAddress;
+      if (Module1.UseEthernet)
       {
         return ETH_Query(type, adress, Length, ucTx_Data);
       }
@@ -342,16 +342,16 @@ namespace VelbeNex
 
     private unsafe byte _Set(sbyte type, byte adress, uint ucLength, byte* ucTx_Buffer)
     {
-      if (!Module1.nd)
+      if (!Module1.ComOpen)
       {
         return 1;
       }
-      // 255 is passed through unchanged; every other address is replaced by Module1.na.
+      // 255 is passed through unchanged; every other address is replaced by Module1.DeviceAddress.
       if (adress != byte.MaxValue)
       {
-        adress = (byte)Module1.na;
+        adress = (byte)Module1.DeviceAddress;
       }
-      if (Module1.ls)
+      if (Module1.UseEthernet)
       {
         return ETH_Set(type, adress, ucLength, ucTx_Buffer);
       }
@@ -359,11 +359,11 @@ namespace VelbeNex
     }
 
     /// <summary>
-    /// The delay is 1 when Module1.lf is set. Otherwise it is 100 to 199, depending on rand().
+    /// The delay is 1 when Module1.FastUSBRetry is set. Otherwise it is 100 to 199, depending on rand().
     /// </summary>
     private int FTDI_GetRandomTimeToWaitForUSB() // needs to be non-static
     {
-      if (Module1.lf)
+      if (Module1.FastUSBRetry)
       {
         return 1;
       }
@@ -372,11 +372,11 @@ namespace VelbeNex
 
     /// <summary>
     /// Used as the timer_com interval after an error, so the retry comes after 2000 ms unless
-    /// Module1.lf is set.
+    /// Module1.FastUSBRetry is set.
     /// </summary>
     private int FTDI_GetTimeToWaitForUSB() // needs to be non-static
     {
-      if (!Module1.lf)
+      if (!Module1.FastUSBRetry)
       {
         return 2000;
       }
@@ -385,11 +385,11 @@ namespace VelbeNex
 
     private unsafe void FTDI_CommError()
     {
-      if (Module1.nt != (IntPtr)0)
+      if (Module1.FTDI_Handle != (IntPtr)0)
       {
-        Module1.FT_ResetPort(Module1.nt);
-        Module1.FT_Close(Module1.nt);
-        Module1.nt = (IntPtr)(nint)0;
+        Module1.FT_ResetPort(Module1.FTDI_Handle);
+        Module1.FT_Close(Module1.FTDI_Handle);
+        Module1.FTDI_Handle = (IntPtr)(nint)0;
       }
     }
 
@@ -402,12 +402,12 @@ namespace VelbeNex
 
     /// <summary>
     /// The timer is stopped on entry so a Tick cannot start a second pass while this one is still
-    /// talking to the device. At the end it is re-enabled only when Module1.ma is set.
+    /// talking to the device. At the end it is re-enabled only when Module1.KeepPolling is set.
     /// </summary>
     private void CommunicationManagement()
     {
       timer_com.Enabled = false;
-      if (Module1.ls)
+      if (Module1.UseEthernet)
       {
         ETH_ComManagement();
       }
@@ -415,7 +415,7 @@ namespace VelbeNex
       {
         FTDI_ComManagement();
       }
-      if (Module1.nc == true)
+      if (Module1.DeviceConnected == true)
       {
         button_ReadConfig.Enabled = true;
         button_WriteConfig.Enabled = true;
@@ -428,29 +428,30 @@ namespace VelbeNex
         button_Send_mepar_String.Enabled = false;
       }
       PAR_Config(8);
-      if (Module1.nc || Module1.nb)
+      if (Module1.DeviceConnected || Module1.BootloaderConnected)
       {
         BootloaderRun();
-        // Module1.lg is set true before the reset, so a communication error raised during the
+        // Module1.ResetPending is set true before the reset, so a communication error raised during the
         // reset skips the status message, the port close and the retry timer in CommError.
-        if (Module1.mv)
+        if (Module1.ResetRequest)
         {
-          Module1.mv = false;
-          Module1.lg = true;
+          Module1.ResetRequest = false;
+          Module1.ResetPending = true;
           CommSetTimeout(STimeout.STimeout1);
           ResetTheDevice();
         }
-        if (Module1.nc == true)
+        if (Module1.DeviceConnected == true)
         {
           if (!checkBox_DisableSericeCom.Checked)
           {
-            // While Module1.mu holds and kp is nonzero, the service block is skipped and kp counts
-            // down. After a full pass kp is 10, so the block runs on every 11th tick.
-            if (Module1.mu && Module1.kp != 0)
+            // While a firmware update runs and the countdown is nonzero, the service block is
+            // skipped and the countdown runs down. After a full pass it is 10, so the block runs on
+            // every 11th tick.
+            if (Module1.FirmwareUpdateRunning && Module1.ServiceBlockCountdown != 0)
             {
-              if (Module1.kp > 0)
+              if (Module1.ServiceBlockCountdown > 0)
               {
-                Module1.kp--;
+                Module1.ServiceBlockCountdown--;
               }
             }
             else
@@ -462,7 +463,7 @@ namespace VelbeNex
               LUT_Run();
               GetFlashStatus();
               FastGraph_Run();
-              Module1.kp = 10;
+              Module1.ServiceBlockCountdown = 10;
             }
           }
           // Runs on every connected tick, even when service communication is disabled.
@@ -474,7 +475,7 @@ namespace VelbeNex
       SetStateInfo();
       SeSoTCP_Run();
       CalculateMonitorCHxActualOutputPower();
-      timer_com.Enabled = Module1.ma;
+      timer_com.Enabled = Module1.KeepPolling;
     }
 
 
@@ -490,28 +491,28 @@ namespace VelbeNex
       UpdateUniqueId();
       button_ExportConfig.Enabled = true;
       button_create_meparFile.Enabled = true;
-      Module1.lg = false;
+      Module1.ResetPending = false;
     }
 
     /// <summary>
-    /// Connection flags are cleared only when Module1.nd was set, so repeated errors act once.
+    /// Connection flags are cleared only when Module1.ComOpen was set, so repeated errors act once.
     /// </summary>
     private void CommError()
     {
-      if (Module1.nd)
+      if (Module1.ComOpen)
       {
-        Module1.nc = false;
-        Module1.mz = false;
-        Module1.nb = false;
-        Module1.nd = false;
+        Module1.DeviceConnected = false;
+        Module1.WrongVersionConnected = false;
+        Module1.BootloaderConnected = false;
+        Module1.ComOpen = false;
         ResetGraphicalElementsUponComError();
-        // With Module1.lg set, the port is left open and the retry timer is not rearmed here.
-        if (!Module1.lg)
+        // With Module1.ResetPending set, the port is left open and the retry timer is not rearmed here.
+        if (!Module1.ResetPending)
         {
           label_status.Text = "Communication error with Device";
           System.Drawing.Color red = System.Drawing.Color.Red;
           panel_connect.BackColor = red;
-          if (Module1.ls == true)
+          if (Module1.UseEthernet == true)
           {
             ETH_CommError();
           }
@@ -535,20 +536,20 @@ namespace VelbeNex
       switch (Timeout)
       {
         case STimeout.STimeout0:
-          Module1.nj = 300u;
-          Module1.lt = 3000u;
+          Module1.ReadTimeout = 300u;
+          Module1.ReplyTimeout = 3000u;
           break;
         case STimeout.STimeout1:
-          Module1.nj = 100u;
-          Module1.lt = 3000u;
+          Module1.ReadTimeout = 100u;
+          Module1.ReplyTimeout = 3000u;
           break;
         case STimeout.STimeout2:
-          Module1.nj = 10000u;
-          Module1.lt = 32000u;
+          Module1.ReadTimeout = 10000u;
+          Module1.ReplyTimeout = 32000u;
           break;
         case STimeout.STimeout3:
-          Module1.nj = 1000u;
-          Module1.lt = 3000u;
+          Module1.ReadTimeout = 1000u;
+          Module1.ReplyTimeout = 3000u;
           break;
         default:
           MessageBox.Show("CommSetTimeout: unexpected case!","TEC Service Software",MessageBoxButtons.OK,MessageBoxIcon.Hand);
@@ -560,23 +561,23 @@ namespace VelbeNex
     {
       // Each request flag is cleared before it is handled, so a failed read or write is reported
       // once and not retried.
-      if (Module1.mx)
+      if (Module1.ReadConfigRequest)
       {
-        Module1.mx = false;
+        Module1.ReadConfigRequest = false;
         PAR_Config(0);
-        if (!Module1.nc)
+        if (!Module1.DeviceConnected)
         {
           MessageBox.Show("Read Configuration Error", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
       }
-      if (Module1.mw)
+      if (Module1.WriteConfigRequest)
       {
-        Module1.mw = false;
+        Module1.WriteConfigRequest = false;
         // Write step 2 runs before read-back step 1, so the displayed values come from the device
         // after the write.
         PAR_Config(2);
         PAR_Config(1);
-        if (!Module1.nc)
+        if (!Module1.DeviceConnected)
         {
           MessageBox.Show("Write Configuration Error", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
@@ -606,29 +607,29 @@ namespace VelbeNex
     {
       timer_com.Enabled = false;
       string text = textBox_DeviceAddressForServiceCom.Text;
-      // An empty box keeps the previous Module1.na. The value is then clamped to 0..255.
+      // An empty box keeps the previous Module1.DeviceAddress. The value is then clamped to 0..255.
       if (0 < text.Length)
       {
-        Module1.na = Convert.ToInt32(text);
+        Module1.DeviceAddress = Convert.ToInt32(text);
       }
-      if (Module1.na < 0)
+      if (Module1.DeviceAddress < 0)
       {
-        Module1.na = 0;
+        Module1.DeviceAddress = 0;
       }
       else
       {
-        if (Module1.na > 255)
+        if (Module1.DeviceAddress > 255)
         {
-          Module1.na = 255;
+          Module1.DeviceAddress = 255;
         }
       }
-      Module1.nd = false;
-      Module1.nc = false;
-      Module1.mz = false;
-      Module1.nb = false;
+      Module1.ComOpen = false;
+      Module1.DeviceConnected = false;
+      Module1.WrongVersionConnected = false;
+      Module1.BootloaderConnected = false;
       System.Drawing.Color red = System.Drawing.Color.Red;
       panel_connect.BackColor = red;
-      if (Module1.ls)
+      if (Module1.UseEthernet)
       {
         ETH_CommError();
       }
@@ -637,26 +638,26 @@ namespace VelbeNex
         FTDI_CommError();
       }
       timer_com.Interval = 500;
-      label_DeviceAddressForServiceCom.Text = Convert.ToString(Module1.na);
+      label_DeviceAddressForServiceCom.Text = Convert.ToString(Module1.DeviceAddress);
       label_ServiceSoftware_Connection.Text = Convert.ToString(comboBox_ServiceSoftware_Connection.SelectedItem);
-      // Module1.ls is true exactly when the selected connection text is "Ethernet".
-      Module1.ls = label_ServiceSoftware_Connection.Text == "Ethernet";
+      // Module1.UseEthernet is true exactly when the selected connection text is "Ethernet".
+      Module1.UseEthernet = label_ServiceSoftware_Connection.Text == "Ethernet";
       label_Ethernet_IP.Text = textBox_Ethernet_IP.Text;
       string text2 = Application.ExecutablePath;
       // Only the executable file name is kept. Address 5 over USB gives "VelbeNex.exe /DevAddr
       // 5"; address 0 omits /DevAddr.
       text2 = text2.Remove(0, text2.LastIndexOf('\\') + 1);
-      if (Module1.ls == true)
+      if (Module1.UseEthernet == true)
       {
         text2 += " /IP " + label_Ethernet_IP.Text;
       }
-      if (Module1.na != 0)
+      if (Module1.DeviceAddress != 0)
       {
         text2 += " /DevAddr " + label_DeviceAddressForServiceCom.Text;
       }
       textBox_ApplicationArguments.Text = text2;
       timer_com.Enabled = true;
-      if (Module1.ls)
+      if (Module1.UseEthernet)
       {
         label_status.Text = "Connecting Ehernet: ...";
       }
@@ -770,76 +771,76 @@ namespace VelbeNex
     }
     private void ChekSinkFilterResetButton()
     {
-      if (Module1.mb)
+      if (Module1.SinkFilterResetRequest)
       {
         PAR_Set(16842978u, 1u, 1);
-        Module1.mb = false;
+        Module1.SinkFilterResetRequest = false;
       }
     }
     private void ChekAdsSelfTestTriggerButtons()
     {
-      if (Module1.md)
+      if (Module1.AdsSelfTest1Request)
       {
-        Module1.md = false;
+        Module1.AdsSelfTest1Request = false;
         LUT_WriteInt(6051u, 1u, 1);
       }
-      if (Module1.mc)
+      if (Module1.AdsSelfTest2Request)
       {
-        Module1.mc = false;
+        Module1.AdsSelfTest2Request = false;
         LUT_WriteInt(6051u, 2u, 1);
       }
     }
 
     /// <summary>
-    /// Module1.lw is reset each pass. The first handler that returns true ends the pass, and later
+    /// Module1.ControlEventCount is reset each pass. The first handler that returns true ends the pass, and later
     /// flags stay set until the next tick.
     /// </summary>
     private void ControlEvents()
     {
-      Module1.lw = 0;
-      if (Module1.mt)
+      Module1.ControlEventCount = 0;
+      if (Module1.ReadParameterRequest)
       {
-        Module1.mt = false;
+        Module1.ReadParameterRequest = false;
         if (Control_ReadParameter())
         {
           return;
         }
       }
-      if (Module1.ms)
+      if (Module1.SetFloatParameterRequest)
       {
-        Module1.ms = false;
+        Module1.SetFloatParameterRequest = false;
         if (Control_SetAsFloatParameter())
         {
           return;
         }
       }
-      if (Module1.mr)
+      if (Module1.SetIntParameterRequest)
       {
-        Module1.mr = false;
+        Module1.SetIntParameterRequest = false;
         if (Control_SetAsintParameter())
         {
           return;
         }
       }
-      if (Module1.mq)
+      if (Module1.SendResetRequest)
       {
-        Module1.mq = false;
+        Module1.SendResetRequest = false;
         if (Control_SendReset())
         {
           return;
         }
       }
-      if (Module1.mm)
+      if (Module1.ReadLimitRequest)
       {
-        Module1.mm = false;
+        Module1.ReadLimitRequest = false;
         if (Control_ReadLimit())
         {
           return;
         }
       }
-      if (Module1.mf)
+      if (Module1.SendMeparRequest)
       {
-        Module1.mf = false;
+        Module1.SendMeparRequest = false;
         Send_mepar_FileString();
       }
     }
@@ -926,7 +927,7 @@ namespace VelbeNex
     }
 
     /// <summary>
-    /// BootloaderExec runs up to 10 times per tick and stops being called as soon as Module1.mu
+    /// BootloaderExec runs up to 10 times per tick and stops being called as soon as Module1.FirmwareUpdateRunning
     /// clears.
     /// </summary>
     private void BootloaderRun()
@@ -934,13 +935,13 @@ namespace VelbeNex
       uint num = 10u;
       do
       {
-        if (Module1.mu)
+        if (Module1.FirmwareUpdateRunning)
         {
           BootloaderExec();
         }
       }
       while (--num > 0);
-      if (!Module1.mu)
+      if (!Module1.FirmwareUpdateRunning)
       {
         label_BootloaderStatus.Text = "Idle";
       }
@@ -951,7 +952,7 @@ namespace VelbeNex
       BootloaderErrorSetState();
       string msg = "Firmware Update Error" + "\n" + text;
       BootloaderSeSoTcpErrorText = msg;
-      if(Module1.my)
+      if(Module1.ShowBootloaderMessages)
       {
         MessageBox.Show(msg, "Bootloader Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
@@ -1012,7 +1013,7 @@ namespace VelbeNex
       }
       string msg = "Firmware Update Error:\n" + error_txt + "\nFlags: " + msg_flags_txt;
       BootloaderSeSoTcpErrorText = msg;
-      if(Module1.my)
+      if(Module1.ShowBootloaderMessages)
       {
         MessageBox.Show(msg, "Bootloader Error", MessageBoxButtons.OK, MessageBoxIcon.Hand,
                         MessageBoxDefaultButton.Button1, 0, "https://www.dalvato.ch/tec-fw-info");
@@ -1023,12 +1024,12 @@ namespace VelbeNex
     }
 
     /// <summary>
-    /// Clearing Module1.mu stops BootloaderRun from calling BootloaderExec again.
+    /// Clearing Module1.FirmwareUpdateRunning stops BootloaderRun from calling BootloaderExec again.
     /// </summary>
     private void BootloaderErrorSetState()
     {
       timer_com.Interval = FTDI_GetTimeToWaitForUSB();
-      Module1.mu = false;
+      Module1.FirmwareUpdateRunning = false;
       progressBar_Bootloader.Value = 0;
       progressBar_Bootloader.Style = ProgressBarStyle.Continuous;
       BootloaderSeSoTcpStatus = BootloaderSeSoTcpStatuses.Error;

@@ -37,7 +37,7 @@ namespace VelbeNex
                     Control_ShowError();
                 }
             }
-            return !Module1.nd;
+            return !Module1.ComOpen;
         }
 
         private bool Control_SetAsFloatParameter()
@@ -81,21 +81,21 @@ namespace VelbeNex
                     Control_ShowError();
                 }
             }
-            return !Module1.nd;
+            return !Module1.ComOpen;
         }
 
         /// <summary>
         /// The controller is reset through a control frame, then the program reconnects as after
-        /// ResetTheDevice: Module1.lg keeps CommError quiet until initialise_service clears it.
+        /// ResetTheDevice: Module1.ResetPending keeps CommError quiet until initialise_service clears it.
         /// </summary>
         private unsafe bool Control_SendReset()
         {
-            Module1.lg = true;
+            Module1.ResetPending = true;
             CommSetTimeout(STimeout.STimeout1);
             byte[] reset = Encoding.ASCII.GetBytes("RS");
             fixed (byte* p = reset)
             {
-                Control_Set((byte)Module1.na, (uint)reset.Length, p);
+                Control_Set((byte)Module1.DeviceAddress, (uint)reset.Length, p);
             }
             LinkDownForReset();
             return true;
@@ -116,7 +116,7 @@ namespace VelbeNex
                     Control_ShowError();
                 }
             }
-            return !Module1.nd;
+            return !Module1.ComOpen;
         }
 
         /// <summary>Clears the result list and reads the id and instance boxes (decimal).</summary>
@@ -147,7 +147,7 @@ namespace VelbeNex
         {
             if (MeLastError == 0)
             {
-                return Module1.nd ? "Error: unexpected answer \"" + RxPayload + "\"" : "Error: no answer from the device";
+                return Module1.ComOpen ? "Error: unexpected answer \"" + RxPayload + "\"" : "Error: no answer from the device";
             }
             return "Error: " + MeLastError + (MeLastError < MeErrorMeanings.Length ? " " + MeErrorMeanings[MeLastError] : "");
         }
@@ -186,7 +186,7 @@ namespace VelbeNex
                 break;
             }
             listBox_QueryResult.Items.Add("mepar: " + sent + " values sent");
-            if (sent > 0 && Module1.nc)
+            if (sent > 0 && Module1.DeviceConnected)
             {
                 PAR_Config(1);
             }
@@ -195,7 +195,7 @@ namespace VelbeNex
         private void ServiceSpecialFunctions()
         {
             button_SetAddress_Set.Enabled = checkBox_Enable_SetAddress.Checked;
-            if (Module1.mg && button_SetAddress_Set.Enabled)
+            if (Module1.SetAddressRequest && button_SetAddress_Set.Enabled)
             {
                 uint serial;
                 ushort type;
@@ -211,7 +211,7 @@ namespace VelbeNex
                     MeSet("SA" + serial.ToString("X8") + type.ToString("X4") + option.ToString("X2") + address.ToString("X2"), byte.MaxValue);
                 }
             }
-            Module1.mg = false;
+            Module1.SetAddressRequest = false;
             ChekAdsSelfTestTriggerButtons();
             ChekSinkFilterResetButton();
         }
@@ -230,7 +230,7 @@ namespace VelbeNex
 
         private bool ComSetRdpLevel(byte level)
         {
-            return MeSet("RP" + level.ToString("X2"), (byte)Module1.na);
+            return MeSet("RP" + level.ToString("X2"), (byte)Module1.DeviceAddress);
         }
     }
 }

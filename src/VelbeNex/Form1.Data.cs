@@ -279,14 +279,14 @@ namespace VelbeNex
                 else if
                     (Field_1 == "Expert.ADS Self Check.CH1 Settings.Set Trigger")
                 {
-                    Module1.md = true;
+                    Module1.AdsSelfTest1Request = true;
                     SeSoTCP_AddTxMessage("OK");
                 }
 
                 else if
                     (Field_1 == "Expert.ADS Self Check.CH2 Settings.Set Trigger")
                 {
-                    Module1.mc = true;
+                    Module1.AdsSelfTest2Request = true;
                     SeSoTCP_AddTxMessage("OK");
                 }
 
@@ -354,7 +354,7 @@ namespace VelbeNex
                 else if
                     (Field_1 == "ME.Sink Temperature Measurement.ResetFilter Start")
                 {
-                    Module1.mb = true; //Reset Filter...
+                    Module1.SinkFilterResetRequest = true; //Reset Filter...
                     SeSoTCP_AddTxMessage("OK");
                 }
                 else
@@ -907,10 +907,10 @@ namespace VelbeNex
                 if (subCommand == "Start")
                 {
                     textBox_BootloaderPath.Text = Fields[2];
-                    Module1.my = false;
+                    Module1.ShowBootloaderMessages = false;
                     // No acknowledge possible
                     // Start update to test acknowledge type when updating
-                    Module1.mu = true;
+                    Module1.FirmwareUpdateRunning = true;
                     SeSoTCP_AddTxMessage("OK");
 
                 }
@@ -1011,15 +1011,15 @@ namespace VelbeNex
 		// Form Events
 		private void Form1_FormClosing(object sender, FormClosingEventArgs e)
 		{
-            if (Module1.la != 7777u)
+            if (Module1.TimerPeriod != 7777u)
             {
-                Module1.timeEndPeriod(Module1.la);
+                Module1.timeEndPeriod(Module1.TimerPeriod);
             }
-			if (Module1.nt != 0)
+			if (Module1.FTDI_Handle != 0)
 			{
-                Module1.FT_ResetPort(Module1.nt);
-                Module1.FT_Close(Module1.nt);
-				Module1.nt = 0;
+                Module1.FT_ResetPort(Module1.FTDI_Handle);
+                Module1.FT_Close(Module1.FTDI_Handle);
+				Module1.FTDI_Handle = 0;
 			}
 			GC.KeepAlive(this);
 		}
@@ -1032,7 +1032,7 @@ namespace VelbeNex
 		// request all the parameters that were indicated in par_com_read
 		private void button_ReadConfig_Click(object sender, EventArgs e)
 		{
-            Module1.mx = true;
+            Module1.ReadConfigRequest = true;
 		}
 
 		private void button_WriteConfig_Click(object sender, EventArgs e)
@@ -1040,7 +1040,7 @@ namespace VelbeNex
 			//Check if save button is pressed in case device address was changed 
 			AskIfDeviceAddressShouldBeChangedInLTRSituation();
             
-            Module1.mw = true;
+            Module1.WriteConfigRequest = true;
 		}
 
 		private void button_login_Click(object sender, EventArgs e)
@@ -1059,7 +1059,7 @@ namespace VelbeNex
 				groupBox_TEC2_DriverDebugVal.Visible = true;
 				groupBox_SystemDebugValues.Visible = true;
 				groupBoxPowerSupplyTemperatures.Visible = true;
-                Module1.lx = true; //For private data all data allowed to write from user mode
+                Module1.PrivateParametersWritable = true; //For private data all data allowed to write from user mode
                 button_login.Enabled = false;
 				textBox_login.Enabled = false;
 			}
@@ -1089,7 +1089,7 @@ namespace VelbeNex
 
 		private void button_Reset_Click(object sender, EventArgs e)
 		{
-            Module1.mv = true;
+            Module1.ResetRequest = true;
 		}
 
 		private void button_LoadHex_Click(object sender, EventArgs e)
@@ -1099,21 +1099,21 @@ namespace VelbeNex
 
 		private void button_UpdateDevice_Click(object sender, EventArgs e)
 		{
-            Module1.mu = true;
+            Module1.FirmwareUpdateRunning = true;
             
 		}
 
 		private void button_ParRead_Click(object sender, EventArgs e)
 		{
 
-            Module1.mt = true;
+            Module1.ReadParameterRequest = true;
 
 
 		}
 
 		private void button_SetAsFloat32Param_Click(object sender, EventArgs e)
 		{
-            Module1.ms = true;
+            Module1.SetFloatParameterRequest = true;
 
 
 
@@ -1121,7 +1121,7 @@ namespace VelbeNex
 
 		private void button_SetAsint32Param_Click(object sender, EventArgs e)
 		{
-            Module1.mr = true;
+            Module1.SetIntParameterRequest = true;
 		}
 
 

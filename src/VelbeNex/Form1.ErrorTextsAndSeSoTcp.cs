@@ -352,9 +352,9 @@ namespace VelbeNex
 			comboBox_TempMeasCh2_ISource.Enabled = true;
 			comboBox_TempMeasCh1_ISource.Items.Clear();
 			comboBox_TempMeasCh2_ISource.Items.Clear();
-			if (!Module1.ll && !Module1.lk)
+			if (!Module1.HwVersion2xx && !Module1.HwVersion1xx)
 			{
-				if (Module1.lm)
+				if (Module1.HwVersion3xx)
 				{
 					comboBox_TempMeasCh1_ISource.Items.Add("");
 					comboBox_TempMeasCh1_ISource.Items.Add("OFF");
@@ -398,9 +398,9 @@ namespace VelbeNex
 			comboBox_PAR_TOBJ_IOUT22.Enabled = true;
 			comboBox_PAR_TOBJ_IOUT21.Items.Clear();
 			comboBox_PAR_TOBJ_IOUT22.Items.Clear();
-			if (!Module1.ll && !Module1.lk)
+			if (!Module1.HwVersion2xx && !Module1.HwVersion1xx)
 			{
-				if (Module1.lm)
+				if (Module1.HwVersion3xx)
 				{
 					comboBox_PAR_TOBJ_IOUT21.Items.Add("");
 					comboBox_PAR_TOBJ_IOUT21.Items.Add("OFF");
@@ -439,23 +439,23 @@ namespace VelbeNex
 			checked
 			{
 				bool flag = true;
-				if (Module1.li)
+				if (Module1.SeSoTCP_Enabled)
 				{
-					switch (Module1.ke)
+					switch (Module1.SeSoTCP_State)
 					{
 						case 0:
 						{
-							TcpListener listener = new TcpListener(IPAddress.Loopback, Module1.lh);
+							TcpListener listener = new TcpListener(IPAddress.Loopback, Module1.SeSoTCP_Port);
 							SeSoTCP_Listener = listener;
 							try
 							{
 								listener.Start();
-								Module1.ke = 1;
+								Module1.SeSoTCP_State = 1;
 							}
 							catch (SocketException)
 							{
 								// Another program holds the port: this one runs on without the SeSo server.
-								Module1.li = false;
+								Module1.SeSoTCP_Enabled = false;
 							}
 							break;
 						}
@@ -466,7 +466,7 @@ namespace VelbeNex
 								SeSoTCP_Client = client;
 								SeSoTCP_Stream = SeSoTCP_Client.GetStream();
 								SeSoTCP_RxMessage = "";
-								Module1.ke = 2;
+								Module1.SeSoTCP_State = 2;
 							}
 							break;
 						case 2:
@@ -477,7 +477,7 @@ namespace VelbeNex
 							{
 								SeSoTCP_Stream.Close();
 								SeSoTCP_Client.Close();
-								Module1.ke = 1;
+								Module1.SeSoTCP_State = 1;
 							}
 							else if (SeSoTCP_Stream.DataAvailable)
 							{
@@ -509,18 +509,18 @@ namespace VelbeNex
 										startIndex++;
 										ProcessMessage(SeSoTCP_RxMessage.Substring(startIndex, endIndex - startIndex));
 										SeSoTCP_RxMessage = "";
-										Module1.ke = 3;
+										Module1.SeSoTCP_State = 3;
 									}
 								}
 							}
 							break;
 						}
 						case 3:
-							if (Module1.nc == flag)
+							if (Module1.DeviceConnected == flag)
 							{
 								SeSoTCP_TxMesssage = SeSoTCP_TxMesssage.Replace("!OK_IF_NO_COM_ERROR!", "OK");
 							}
-							else if (Module1.mz)
+							else if (Module1.WrongVersionConnected)
 							{
 								SeSoTCP_TxMesssage = SeSoTCP_TxMesssage.Replace("!OK_IF_NO_COM_ERROR!", "WORNG_VERSION_CONNECTED");
 							}
@@ -535,13 +535,13 @@ namespace VelbeNex
 							try
 							{
 								SeSoTCP_Stream.Write(bytes, 0, bytes.Length);
-								Module1.ke = 2;
+								Module1.SeSoTCP_State = 2;
 							}
 							catch (IOException)
 							{
 								SeSoTCP_Stream.Close();
 								SeSoTCP_Client.Close();
-								Module1.ke = 1;
+								Module1.SeSoTCP_State = 1;
 							}
 							break;
 					}
@@ -646,25 +646,25 @@ namespace VelbeNex
 
 		private void TCPIF_WriteConfig(string[] Fields)
 		{
-			Module1.mw = true;
+			Module1.WriteConfigRequest = true;
 			SeSoTCP_AddTxMessage("!OK_IF_NO_COM_ERROR!");
 		}
 
 		private void TCPIF_ReadConfig(string[] Fields)
 		{
-			Module1.mx = true;
+			Module1.ReadConfigRequest = true;
 			SeSoTCP_AddTxMessage("!OK_IF_NO_COM_ERROR!");
 		}
 
 		private void TCPIF_ResetTEC(string[] Fields)
 		{
-			Module1.mv = true;
+			Module1.ResetRequest = true;
 			SeSoTCP_AddTxMessage("OK");
 		}
 
 		private void TCPIF_IsConnected(string[] Fields)
 		{
-			if (Module1.lg)
+			if (Module1.ResetPending)
 			{
 				SeSoTCP_AddTxMessage("Reset is pending");
 			}

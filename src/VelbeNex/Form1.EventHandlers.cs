@@ -62,26 +62,26 @@ namespace VelbeNex
         {
             // Button handlers only raise request flags here; the flag is picked up and cleared by
             // the polling logic elsewhere, so a quick double click queues one request, not two.
-            Module1.mq = true;
+            Module1.SendResetRequest = true;
         }
 
         private void button_AutoTune_Tuning_Start_Click(object sender, EventArgs e)
         {
-            Module1.mp = true;
+            Module1.AutoTuneStartRequest = true;
         }
 
         private void button_AutoTune_Tuning_Stop_Click(object sender, EventArgs e)
         {
-            Module1.mo = true;
+            Module1.AutoTuneStopRequest = true;
         }
 
         /// <summary>
-        /// Only flags the request; the copy itself runs where Module1.mn is serviced.
+        /// Only flags the request; the copy itself runs where Module1.AutoTuneCopyRequest is serviced.
         /// </summary>
         private void button_AutoTune_Copy_Click(object sender, EventArgs e)
         {
             //Copy to File
-            Module1.mn = true;
+            Module1.AutoTuneCopyRequest = true;
         }
 
         private void button_SetMonitorlogIntervall_Click(object sender, EventArgs e)
@@ -97,7 +97,7 @@ namespace VelbeNex
         private void button_MeParCom_ReadLimit_Click(object sender, EventArgs e)
         {
             //Read me_par
-            Module1.mm = true;
+            Module1.ReadLimitRequest = true;
         }
 
         private void button_SetDeviceAddressForServiceCom_Click(object sender, EventArgs e)
@@ -107,35 +107,35 @@ namespace VelbeNex
 
         /// <summary>
         /// Start and cancel use separate flags, so a cancel set while no transfer runs stays set
-        /// until the code that reads Module1.mj handles it.
+        /// until the code that reads Module1.LUT1_CancelRequest handles it.
         /// </summary>
         private void button_LUT1_Start_Click(object sender, EventArgs e)
         {
             // LUT1 Start
-            Module1.mk = true;
+            Module1.LUT1_StartRequest = true;
         }
 
         private void button_LUT1_Cancel_Click(object sender, EventArgs e)
         {
             // LUT1 Cancel
-            Module1.mj = true;
+            Module1.LUT1_CancelRequest = true;
         }
 
         private void button_LUT2_Start_Click(object sender, EventArgs e)
         {
             // LUT2 Start
-            Module1.mi = true;
+            Module1.LUT2_StartRequest = true;
         }
 
         private void button_LUT2_Cancel_Click(object sender, EventArgs e)
         {
             // LUT2 Cancel
-            Module1.mh = true;
+            Module1.LUT2_CancelRequest = true;
         }
 
         private void button_SetAddress_Set_Click(object sender, EventArgs e)
         {
-            Module1.mg = true;
+            Module1.SetAddressRequest = true;
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace VelbeNex
         private void button_Send_mepar_String_Click(object sender, EventArgs e)
         {
             //Downloadstring direkt an das Device senden
-            Module1.mf = true;
+            Module1.SendMeparRequest = true;
         }
 
         private void button_ExpertTempLoadDefault_Click(object sender, EventArgs e)
@@ -166,7 +166,7 @@ namespace VelbeNex
 
         private void button_LUT_Download_Click_1(object sender, EventArgs e)
         {
-            Module1.ml = true;
+            Module1.LUT_DownloadRequest = true;
         }
 
         private void button_ClearMonitorData_Click(object sender, EventArgs e)
@@ -176,7 +176,7 @@ namespace VelbeNex
 
         private void button_FastChartLoadData_Click(object sender, EventArgs e)
         {
-            Module1.me = true;
+            Module1.FastChartLoadRequest = true;
         }
 
         private void checkBox_FastChart_ObjTemp1_CheckedChanged(object sender, EventArgs e)
@@ -270,17 +270,17 @@ namespace VelbeNex
 
         private void button_PAR_ADS_SELFT_TRIGGER1_Click(object sender, EventArgs e)
         {
-            Module1.md = true;
+            Module1.AdsSelfTest1Request = true;
         }
 
         private void button_PAR_ADS_SELFT_TRIGGER2_Click(object sender, EventArgs e)
         {
-            Module1.mc = true;
+            Module1.AdsSelfTest2Request = true;
         }
 
         private void button_PAR_SINK_FILTER_RESET_Click(object sender, EventArgs e)
         {
-            Module1.mb = true;
+            Module1.SinkFilterResetRequest = true;
         }
 
         private void linkLabel_DisplayShowInstructions_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

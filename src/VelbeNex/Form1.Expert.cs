@@ -5,9 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 
 // Expert temperature measurement and the display texts.
-//   Hardware variant of the object measurement (Module1.lk/ll/lm), from the controller's hardware
-//   version (PAR_VER_HW_VERSION): below 200 lk, 200 to 299 ll (both: current sources 50 to
-//   1500 uA, outputs AIN0 to AIN3), from 300 lm (current sources 10 to 1500 uA, outputs AIN0 to
+//   Hardware variant of the object measurement (Module1.HwVersion1xx/2xx/3xx), from the controller's hardware
+//   version (PAR_VER_HW_VERSION): below 200 1xx, 200 to 299 2xx (both: current sources 50 to
+//   1500 uA, outputs AIN0 to AIN3), from 300 3xx (current sources 10 to 1500 uA, outputs AIN0 to
 //   AIN3, REFP0 and REFN0); none while it cannot be read.
 //   Display texts: '|' in a text is the display's line break; Enter types it in the text box.
 namespace VelbeNex
@@ -19,13 +19,13 @@ namespace VelbeNex
         // and gain.
         private static readonly string[][] ExpTempDefaults =
         {
-            new[] { "lk", "Pt100", "16", "1000uA", "1500", "100000", "0", "1" },
-            new[] { "lk", "Pt1000", "2", "250uA", "5600", "100000", "0", "1" },
-            new[] { "ll", "Pt100", "16", "1000uA", "3300", "100000", "0", "1" },
-            new[] { "ll", "Pt1000", "2", "250uA", "3300", "100000", "0", "1" },
-            new[] { "lm", "Pt100", "16", "1000uA", "3300", "100000", "0", "1" },
-            new[] { "lm", "Pt1000", "4", "100uA", "3300", "100000", "0", "1" },
-            new[] { "lm", "NTC 10k", "1", "10uA", "3300", "47000", "0", "1" },
+            new[] { "1xx", "Pt100", "16", "1000uA", "1500", "100000", "0", "1" },
+            new[] { "1xx", "Pt1000", "2", "250uA", "5600", "100000", "0", "1" },
+            new[] { "2xx", "Pt100", "16", "1000uA", "3300", "100000", "0", "1" },
+            new[] { "2xx", "Pt1000", "2", "250uA", "3300", "100000", "0", "1" },
+            new[] { "3xx", "Pt100", "16", "1000uA", "3300", "100000", "0", "1" },
+            new[] { "3xx", "Pt1000", "4", "100uA", "3300", "100000", "0", "1" },
+            new[] { "3xx", "NTC 10k", "1", "10uA", "3300", "47000", "0", "1" },
         };
 
         private void ExpObjectRCurrent_Run()
@@ -33,9 +33,9 @@ namespace VelbeNex
             ParDef hwVersion = ParTable[ParIndex("PAR_VER_HW_VERSION")];
             uint version;
             bool known = MeParGetRaw(hwVersion.Id, hwVersion.Instance, out version);
-            Module1.lk = known && version < 200;
-            Module1.ll = known && version >= 200 && version < 300;
-            Module1.lm = known && version >= 300;
+            Module1.HwVersion1xx = known && version < 200;
+            Module1.HwVersion2xx = known && version >= 200 && version < 300;
+            Module1.HwVersion3xx = known && version >= 300;
             ExpObjectRCurrent_FillDropdown();
             ExpObjectIOUT2_FillDropdown();
         }
@@ -43,7 +43,7 @@ namespace VelbeNex
         /// <summary>The default sets of the connected hardware variant.</summary>
         private IEnumerable<string[]> ExpTempLoadDefault_Sets()
         {
-            string variant = Module1.lk ? "lk" : Module1.ll ? "ll" : Module1.lm ? "lm" : "";
+            string variant = Module1.HwVersion1xx ? "1xx" : Module1.HwVersion2xx ? "2xx" : Module1.HwVersion3xx ? "3xx" : "";
             return ExpTempDefaults.Where(set => set[0] == variant);
         }
 

@@ -80,11 +80,11 @@ namespace VelbeNex
 
         private void FastGraph_Run()
         {
-            if (!Module1.me)
+            if (!Module1.FastChartLoadRequest)
             {
                 return;
             }
-            Module1.me = false;
+            Module1.FastChartLoadRequest = false;
             List<float[]> samples = new List<float[]>();
             if (!FastChart_GetCount(out long recorded, out long kept) || !FastChart_ReadSamples(recorded - kept, kept, samples))
             {
@@ -142,7 +142,7 @@ namespace VelbeNex
         /// </summary>
         private void DSO_Run()
         {
-            if (!Module1.nc)
+            if (!Module1.DeviceConnected)
             {
                 FastChart_StreamStarted = false;
                 return;
@@ -150,7 +150,7 @@ namespace VelbeNex
             if (!FastChart_StreamStarted)
             {
                 FastChart_StreamStarted = true;
-                MeSet("DS" + FastChart_NrOfPoints.ToString("X8"), (byte)Module1.na);
+                MeSet("DS" + FastChart_NrOfPoints.ToString("X8"), (byte)Module1.DeviceAddress);
             }
             if (DSO_StreamWriter == null)
             {

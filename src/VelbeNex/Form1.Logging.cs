@@ -13,7 +13,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 //   value, named by its caption in ParTable, filled from the parameter labels.
 //   CSV export: a header line and one line a row, separated by the culture's list separator; all
 //   columns, or only the time and the main monitor values below.
-//   Log file (Module1.lz): a header line, then one line a connected timer_com tick: the time and
+//   Log file (Module1.LogFile): a header line, then one line a connected timer_com tick: the time and
 //   the main monitor values, tab separated.
 //   Chart: series 0,1 object temperatures, 2,3 currents, 4,5 control variables, 6,7 target
 //   temperatures. As in chart2, the first area has the temperatures on its left axis (Temperature
@@ -44,7 +44,7 @@ namespace VelbeNex
 
         private void CSV_SaveMonitorData_Run()
         {
-            if (!Module1.nc)
+            if (!Module1.DeviceConnected)
             {
                 return;
             }
@@ -96,8 +96,8 @@ namespace VelbeNex
         {
             Stop_Log_file();
             string name = Path.GetFullPath("VelbeNex_Log_" + DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss") + ".txt");
-            Module1.lz = Module1.fopen(name, "w");
-            label_log_file.Text = Module1.lz != (FILE*)0 ? name : "";
+            Module1.LogFile = Module1.fopen(name, "w");
+            label_log_file.Text = Module1.LogFile != (FILE*)0 ? name : "";
             Log_WriteLine("Time", MonitorMainValues.Select(value => ParTable[ParIndex(value)].Caption));
         }
 
@@ -109,9 +109,9 @@ namespace VelbeNex
         /// <summary>One tab-separated line to the open log file; '%' is escaped for fprintf.</summary>
         private unsafe void Log_WriteLine(string first, IEnumerable<string> values)
         {
-            if (Module1.lz != (FILE*)0)
+            if (Module1.LogFile != (FILE*)0)
             {
-                Module1.fprintf(Module1.lz, (first + "\t" + string.Join("\t", values) + "\n").Replace("%", "%%"));
+                Module1.fprintf(Module1.LogFile, (first + "\t" + string.Join("\t", values) + "\n").Replace("%", "%%"));
             }
         }
 
@@ -155,7 +155,7 @@ namespace VelbeNex
         /// </summary>
         private void GraphFunctions_Run()
         {
-            if (!Module1.nc)
+            if (!Module1.DeviceConnected)
             {
                 return;
             }

@@ -5,7 +5,7 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 
-// Lookup tables: LUT_Run (Form1.4.cs) calls these from the service block while connected.
+// Lookup tables: LUT_Run (Form1.ErrorTextsAndSeSoTcp.cs) calls these from the service block while connected.
 //
 // CSV file: one instruction a line, "instruction;value" (',' separates too), both decimal: the
 // instruction 0..253, the value an int32; empty lines are skipped. The program ends the table
@@ -91,9 +91,9 @@ namespace VelbeNex
         /// </summary>
         private void LUT_DownloadManager()
         {
-            if (Module1.ml)
+            if (Module1.LUT_DownloadRequest)
             {
-                Module1.ml = false;
+                Module1.LUT_DownloadRequest = false;
                 if (LUT_Table == null)
                 {
                     label_LUT_Download_Info.Text = "Load a CSV file first";
@@ -115,7 +115,7 @@ namespace VelbeNex
                 {
                     payload.Append(LUT_Table[i].Instruction.ToString("X8") + LUT_Table[i].Value.ToString("X8"));
                 }
-                if (!MeSet(payload.ToString(), (byte)Module1.na))
+                if (!MeSet(payload.ToString(), (byte)Module1.DeviceAddress))
                 {
                     LUT_DownloadPos = -1;
                     label_LUT_Download_Info.Text = "Download failed: " + LUT_RefusalText();
@@ -130,7 +130,7 @@ namespace VelbeNex
                 return;
             }
             LUT_DownloadPos = -1;
-            label_LUT_Download_Info.Text = MeSet("LF", (byte)Module1.na) ? "Download done: " + (LUT_Table.Length - 1) + " instructions"
+            label_LUT_Download_Info.Text = MeSet("LF", (byte)Module1.DeviceAddress) ? "Download done: " + (LUT_Table.Length - 1) + " instructions"
                 : "Download refused: " + LUT_RefusalText();
         }
 
@@ -178,12 +178,12 @@ namespace VelbeNex
 
         private void LUT_EventsCH1()
         {
-            LUT_Events(1, ref Module1.mk, ref Module1.mj, textBox_LUT1_TableToExe, textBox_LUT1_NrOfRep, label_LUT_Hint1);
+            LUT_Events(1, ref Module1.LUT1_StartRequest, ref Module1.LUT1_CancelRequest, textBox_LUT1_TableToExe, textBox_LUT1_NrOfRep, label_LUT_Hint1);
         }
 
         private void LUT_EventsCH2()
         {
-            LUT_Events(2, ref Module1.mi, ref Module1.mh, textBox_LUT2_TableToExe, textBox_LUT2_NrOfRep, label_LUT_Hint2);
+            LUT_Events(2, ref Module1.LUT2_StartRequest, ref Module1.LUT2_CancelRequest, textBox_LUT2_TableToExe, textBox_LUT2_NrOfRep, label_LUT_Hint2);
         }
 
         private void LUT_Events(uint channel, ref bool start, ref bool cancel, TextBox table, TextBox repetitions, Label hint)
@@ -192,13 +192,13 @@ namespace VelbeNex
             {
                 start = false;
                 hint.Text = byte.TryParse(table.Text, out byte number) && ushort.TryParse(repetitions.Text, out ushort times)
-                    && MeSet("LS" + channel.ToString("X2") + number.ToString("X2") + times.ToString("X4"), (byte)Module1.na)
+                    && MeSet("LS" + channel.ToString("X2") + number.ToString("X2") + times.ToString("X4"), (byte)Module1.DeviceAddress)
                     ? "" : "Not started: the table must be downloaded, repetitions 1..65535";
             }
             if (cancel)
             {
                 cancel = false;
-                MeSet("LC" + channel.ToString("X2"), (byte)Module1.na);
+                MeSet("LC" + channel.ToString("X2"), (byte)Module1.DeviceAddress);
             }
         }
 

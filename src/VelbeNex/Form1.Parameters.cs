@@ -203,7 +203,7 @@ namespace VelbeNex
                 else if (mode == 2)
                 {
                     string value = ParInputValue(i);
-                    if (value != null && value != ParValues[i] && (def.Kind != ParKind.Private || Module1.lx))
+                    if (value != null && value != ParValues[i] && (def.Kind != ParKind.Private || Module1.PrivateParametersWritable))
                     {
                         ok = ParWrite(def, value);
                         if (ok)
@@ -221,7 +221,7 @@ namespace VelbeNex
                         ParShow(i, value, mode == 0);
                     }
                 }
-                if (!ok && !Module1.nc)
+                if (!ok && !Module1.DeviceConnected)
                 {
                     return;
                 }
@@ -383,7 +383,7 @@ namespace VelbeNex
 
         private void SetStateInfo()
         {
-            if (!Module1.nc)
+            if (!Module1.DeviceConnected)
             {
                 return;
             }
@@ -547,7 +547,7 @@ namespace VelbeNex
         {
             string value = null;
             bool ok = false;
-            if (Module1.nc)
+            if (Module1.DeviceConnected)
             {
                 int i = Array.FindIndex(ParTable, def => def.Id == (uint)id && def.Instance == (uint)instance);
                 if (i >= 0)
@@ -561,7 +561,7 @@ namespace VelbeNex
                     value = ((int)raw).ToString(CultureInfo.InvariantCulture);
                 }
             }
-            SeSoTCP_AddTxMessage(ok ? value : "Error: " + (Module1.nc ? MeLastError : 0));
+            SeSoTCP_AddTxMessage(ok ? value : "Error: " + (Module1.DeviceConnected ? MeLastError : 0));
         }
     }
 }

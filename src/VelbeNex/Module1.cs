@@ -9,51 +9,51 @@ namespace VelbeNex
     /// </summary>
     internal static unsafe class Module1
     {
-        public static bool nd;          // link open
-        public static bool nc;          // device connected and identified
-        public static bool mz;          // wrong firmware version connected
-        public static bool nb;          // device answers in bootloader mode
-        public static int na;           // device address
-        public static bool ls;          // Ethernet, else USB
-        public static nint nt;          // FTDI handle
-        public static uint nj;          // short reply timeout (ms)
-        public static uint lt;          // total reply timeout (ms)
-        public static bool lg;          // reset pending
-        public static bool ma = true;   // keep polling
-        public static int kp;           // service-block countdown
-        public static int ke;           // SeSo TCP state
-        public static bool li = true;   // SeSo TCP on
-        public static int lh = 4440;    // SeSo TCP port
-        public static bool lx;          // private parameters writable (login "hwcfg")
-        public static FILE* lz;         // log file
-        public static uint la = 7777u;  // timer period (7777 = none set)
-        public static bool lf;          // fast USB retry
-        public static bool lk, ll, lm;  // hardware variant of the object measurement
-        public static int lw;           // control-event counter
-        public static bool my = true;   // show bootloader message boxes
-        public static bool mu;          // firmware update running
-        public static bool mv;          // reset request
-        public static bool mw;          // write configuration request
-        public static bool mx;          // read configuration request
-        public static bool mt;          // read parameter request
-        public static bool ms;          // set parameter as float request
-        public static bool mr;          // set parameter as int request
-        public static bool mq;          // reset through a control frame
-        public static bool mp;          // auto tuning start
-        public static bool mo;          // auto tuning stop
-        public static bool mn;          // auto tuning copy results
-        public static bool mm;          // read parameter limits
-        public static bool ml;          // lookup table download
-        public static bool mk;          // lookup table CH1 start
-        public static bool mj;          // lookup table CH1 cancel
-        public static bool mi;          // lookup table CH2 start
-        public static bool mh;          // lookup table CH2 cancel
-        public static bool mg;          // set device address by serial number
-        public static bool mf;          // send mepar string
-        public static bool me;          // fast chart load
-        public static bool md;          // ADS self-test CH1
-        public static bool mc;          // ADS self-test CH2
-        public static bool mb;          // sink filter reset
+        public static bool ComOpen; // link open
+        public static bool DeviceConnected; // device connected and identified
+        public static bool WrongVersionConnected;
+        public static bool BootloaderConnected; // device answers in bootloader mode
+        public static int DeviceAddress;
+        public static bool UseEthernet;
+        public static nint FTDI_Handle;
+        public static uint ReadTimeout; // each read of a reply (ms)
+        public static uint ReplyTimeout; // a whole reply (ms)
+        public static bool ResetPending;
+        public static bool KeepPolling = true;
+        public static int ServiceBlockCountdown; // ticks until the next service block
+        public static int SeSoTCP_State; // 0 start, 1 wait for a client, 2 read a command, 3 answer
+        public static bool SeSoTCP_Enabled = true;
+        public static int SeSoTCP_Port = 4440;
+        public static bool PrivateParametersWritable; // after the login
+        public static FILE* LogFile;
+        public static uint TimerPeriod = 7777u; // 7777 = none set
+        public static bool FastUSBRetry;
+        public static bool HwVersion1xx, HwVersion2xx, HwVersion3xx; // hardware variant of the object measurement
+        public static int ControlEventCount;
+        public static bool ShowBootloaderMessages = true;
+        public static bool FirmwareUpdateRunning;
+        public static bool ResetRequest;
+        public static bool WriteConfigRequest;
+        public static bool ReadConfigRequest;
+        public static bool ReadParameterRequest;
+        public static bool SetFloatParameterRequest;
+        public static bool SetIntParameterRequest;
+        public static bool SendResetRequest; // reset through a control frame
+        public static bool AutoTuneStartRequest;
+        public static bool AutoTuneStopRequest;
+        public static bool AutoTuneCopyRequest;
+        public static bool ReadLimitRequest; // read parameter limits
+        public static bool LUT_DownloadRequest;
+        public static bool LUT1_StartRequest;
+        public static bool LUT1_CancelRequest;
+        public static bool LUT2_StartRequest;
+        public static bool LUT2_CancelRequest;
+        public static bool SetAddressRequest; // set device address by serial number
+        public static bool SendMeparRequest;
+        public static bool FastChartLoadRequest;
+        public static bool AdsSelfTest1Request;
+        public static bool AdsSelfTest2Request;
+        public static bool SinkFilterResetRequest;
 
         // FTDI D2XX driver
         [DllImport("FTD2XX.DLL")] public static extern uint FT_CreateDeviceInfoList(ref uint numDevs);

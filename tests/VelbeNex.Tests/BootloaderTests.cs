@@ -28,7 +28,7 @@ namespace VelbeNex.Tests
         private static void Update(Rig rig)
         {
             rig.Press("button_UpdateDevice");
-            Assert.True(rig.TickUntil(() => !Rig.Module1<bool>("mu")));
+            Assert.True(rig.TickUntil(() => !Rig.Module1<bool>("FirmwareUpdateRunning")));
         }
 
         /// <summary>
@@ -60,14 +60,14 @@ namespace VelbeNex.Tests
                     Assert.Equal(path, rig.Get<TextBox>("textBox_BootloaderPath").Text);
                     Assert.True(rig.Get<Button>("button_UpdateDevice").Enabled);
                     Assert.True(rig.TickUntil(() => rig.Connected));
-                    Rig.SetModule1("my", false);
+                    Rig.SetModule1("ShowBootloaderMessages", false);
                     Update(rig);
                     var bar = rig.Get<ProgressBar>("progressBar_Bootloader");
                     Assert.Equal(bar.Maximum, bar.Value);
                     Assert.Equal(BootloaderSeSoTcpStatuses.Successful, rig.Get<BootloaderSeSoTcpStatuses>("BootloaderSeSoTcpStatus"));
                     Restarted(rig);
                     Assert.Equal(0x0402u, rig.Device.FirmwareVersion);
-                    Assert.False(Rig.Module1<bool>("lg"));
+                    Assert.False(Rig.Module1<bool>("ResetPending"));
                 }
             }
             finally
@@ -89,14 +89,14 @@ namespace VelbeNex.Tests
 
                     File.WriteAllLines(path, HexFile("FWID04440402", 20));
                     Assert.Equal("OK", SeSo(rig, "Bootloader|Start|" + path));
-                    Assert.True(rig.TickUntil(() => !Rig.Module1<bool>("mu")));
+                    Assert.True(rig.TickUntil(() => !Rig.Module1<bool>("FirmwareUpdateRunning")));
                     Assert.StartsWith("Error|0|Firmware Update Error:. CRC error detected", SeSo(rig, "Bootloader|Get Status"));
                     Assert.True(rig.Device.InBootloader);
 
                     // Again from the bootloader the controller stayed in.
                     File.WriteAllLines(path, HexFile("FWID04440402"));
                     Assert.Equal("OK", SeSo(rig, "Bootloader|Start|" + path));
-                    Assert.True(rig.TickUntil(() => !Rig.Module1<bool>("mu")));
+                    Assert.True(rig.TickUntil(() => !Rig.Module1<bool>("FirmwareUpdateRunning")));
                     Assert.Equal("Successful|100|", SeSo(rig, "Bootloader|Get Status"));
                     Restarted(rig);
                     Assert.Equal(0x0402u, rig.Device.FirmwareVersion);
@@ -117,7 +117,7 @@ namespace VelbeNex.Tests
                 using (var rig = new Rig())
                 {
                     Assert.True(rig.TickUntil(() => rig.Connected));
-                    Rig.SetModule1("my", false);
+                    Rig.SetModule1("ShowBootloaderMessages", false);
                     rig.Get<TextBox>("textBox_BootloaderPath").Text = path;
                     foreach (var (file, error) in new[]
                     {

@@ -74,14 +74,14 @@ namespace VelbeNex.Tests
                 rig.Press("button_ResetDevice");
                 rig.Tick();
                 Assert.False(rig.Connected);
-                Assert.True(Rig.Module1<bool>("lg"));
+                Assert.True(Rig.Module1<bool>("ResetPending"));
                 for (int i = 0; i < 100 && rig.Device.Restarts == 0; i++)
                 {
                     Thread.Sleep(20);
                 }
                 Assert.Equal(1, rig.Device.Restarts);
                 Assert.True(rig.TickUntil(() => rig.Connected));
-                Assert.False(Rig.Module1<bool>("lg"));
+                Assert.False(Rig.Module1<bool>("ResetPending"));
             }
         }
 

@@ -27,7 +27,7 @@ namespace VelbeNex.Tests
             {
                 Assert.True(rig.TickUntil(() => rig.Connected));
                 // Hardware version 0.
-                Assert.True(Rig.Module1<bool>("lk"));
+                Assert.True(Rig.Module1<bool>("HwVersion1xx"));
                 Assert.Equal(new[] { "", "OFF", "50uA", "100uA", "250uA", "500uA", "750uA", "1000uA", "1500uA" }, Items(rig, "comboBox_TempMeasCh1_ISource"));
                 Assert.Equal(Items(rig, "comboBox_TempMeasCh1_ISource"), Items(rig, "comboBox_TempMeasCh2_ISource"));
                 Assert.Equal(new[] { "", "OFF", "AIN0 (UB)", "AIN1 (UA)", "AIN2 (IA)", "AIN3" }, Items(rig, "comboBox_PAR_TOBJ_IOUT22"));
@@ -35,7 +35,7 @@ namespace VelbeNex.Tests
                 // Hardware version 300 and above: the 10 uA variant.
                 rig.Device.Set("PAR_VER_HW_VERSION", 310);
                 Call(rig.Form, "ExpObjectRCurrent_Run");
-                Assert.True(Rig.Module1<bool>("lm") && !Rig.Module1<bool>("lk"));
+                Assert.True(Rig.Module1<bool>("HwVersion3xx") && !Rig.Module1<bool>("HwVersion1xx"));
                 Assert.Contains("10uA", Items(rig, "comboBox_TempMeasCh2_ISource"));
             }
         }
@@ -50,7 +50,7 @@ namespace VelbeNex.Tests
                 rig.Get<ComboBox>("comboBox_PAR_TOBJ_IOUT21").SelectedItem = "REFN0";
                 rig.Get<ComboBox>("comboBox_PAR_TOBJ_IOUT22").SelectedItem = "REFP0 (IB)";
                 rig.Get<Button>("button_WriteConfig").PerformClick();
-                Assert.True(rig.TickUntil(() => !Rig.Module1<bool>("mw")));
+                Assert.True(rig.TickUntil(() => !Rig.Module1<bool>("WriteConfigRequest")));
                 Assert.Equal("7", rig.Device.Get("PAR_TOBJ_IOUT21"));
                 Assert.Equal("6", rig.Device.Get("PAR_TOBJ_IOUT22", 2));
             }
@@ -70,7 +70,7 @@ namespace VelbeNex.Tests
                 Assert.Equal("100000", rig.Get<TextBox>("textBox_PAR_TOBJ_RP1").Text);
 
                 rig.Press("button_WriteConfig");
-                Assert.True(rig.TickUntil(() => !Rig.Module1<bool>("mw")));
+                Assert.True(rig.TickUntil(() => !Rig.Module1<bool>("WriteConfigRequest")));
                 Assert.Equal("5600", rig.Device.Get("PAR_ME_TOBJ_RV1"));
                 Assert.Equal("5600", rig.Device.Get("PAR_ME_TOBJ_RV2", 2));
                 Assert.Equal("100000", rig.Device.Get("PAR_TOBJ_RP2", 2));

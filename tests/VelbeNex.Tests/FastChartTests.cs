@@ -42,7 +42,7 @@ namespace VelbeNex.Tests
                 Thread.Sleep(300);
 
                 rig.Press("button_FastChartLoadData");
-                Assert.True(rig.TickUntil(() => !Rig.Module1<bool>("me")));
+                Assert.True(rig.TickUntil(() => !Rig.Module1<bool>("FastChartLoadRequest")));
                 var chart = rig.Get<Chart>("chart2");
                 int count = chart.Series[0].Points.Count;
                 Assert.True(count >= 10, "points: " + count);

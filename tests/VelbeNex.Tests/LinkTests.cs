@@ -35,7 +35,7 @@ namespace VelbeNex.Tests
                 rig.Device.Address = 5;
                 Assert.Equal("USB", rig.Get<ComboBox>("comboBox_ServiceSoftware_Connection").SelectedItem);
                 Assert.True(rig.TickUntil(() => rig.Connected));
-                Assert.False(Rig.Module1<bool>("ls"));
+                Assert.False(Rig.Module1<bool>("UseEthernet"));
                 Assert.Contains("/DevAddr 5", rig.Get<TextBox>("textBox_ApplicationArguments").Text);
                 Assert.EndsWith("Address 5", rig.Form.Text);
             }
@@ -47,12 +47,12 @@ namespace VelbeNex.Tests
             using (var rig = new Rig())
             {
                 rig.Device.FirmwareVersion = 0x0301;
-                Assert.True(rig.TickUntil(() => Rig.Module1<bool>("mz")));
+                Assert.True(rig.TickUntil(() => Rig.Module1<bool>("WrongVersionConnected")));
                 Assert.False(rig.Connected);
 
                 rig.Device.InBootloader = true;
                 rig.Press("button_SetDeviceAddressForServiceCom");
-                Assert.True(rig.TickUntil(() => Rig.Module1<bool>("nb")));
+                Assert.True(rig.TickUntil(() => Rig.Module1<bool>("BootloaderConnected")));
                 Assert.False(rig.Connected);
             }
         }
@@ -79,7 +79,7 @@ namespace VelbeNex.Tests
                 rig.Press("button_Reset");
                 rig.Tick();
                 Assert.True(rig.TickUntil(() => rig.Device.Restarts == 1 && rig.Connected));
-                Assert.False(Rig.Module1<bool>("lg"));
+                Assert.False(Rig.Module1<bool>("ResetPending"));
             }
         }
     }

@@ -60,7 +60,7 @@ namespace VelbeNex.Tests
                 Assert.Equal("100", rig.Get<Label>("label_MonitorLoggingInterval").Text);
                 rig.Get<Timer>("timer_SaveMoniData").Enabled = false;
                 int rows = table.Rows.Count;
-                Rig.SetModule1("nc", false);
+                Rig.SetModule1("DeviceConnected", false);
                 Call(rig.Form, "CSV_SaveMonitorData_Run");
                 Assert.Equal(rows, table.Rows.Count);
             }

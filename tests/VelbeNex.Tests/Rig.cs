@@ -107,7 +107,7 @@ namespace VelbeNex.Tests
             }
         }
 
-        public bool Connected => Module1<bool>("nc");
+        public bool Connected => Module1<bool>("DeviceConnected");
 
         public T Get<T>(string field) => TestHelpers.Get<T>(Form, field);
 

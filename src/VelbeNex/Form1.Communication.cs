@@ -16,7 +16,7 @@ namespace VelbeNex
     /// Closes the log file only when Module1.LogFile is not a null pointer, and clears Module1.LogFile so
     /// nothing more is written to it.
     /// </summary>
-    private unsafe void Stop_Log_file() // needs to be non-static
+    private unsafe void Stop_Log_file()
     {
       if (Module1.LogFile != (FILE*)0)
       {
@@ -29,7 +29,7 @@ namespace VelbeNex
     /// Narrows each UTF-16 char to its low 8 bits and copies up to and including the terminator.
     /// Dest must have room for the source length plus one.
     /// </summary>
-    private unsafe void strcpy_wc(sbyte* Dest, char* Src) // needs to be non-static
+    private unsafe void strcpy_wc(sbyte* Dest, char* Src)
     {
       while (*Src != '\0')
       {
@@ -44,7 +44,7 @@ namespace VelbeNex
     /// Widens each signed byte to a char. Bytes at 0x80 and above sign-extend, so (sbyte)-23
     /// becomes char 0xFFE9, not 0xE9.
     /// </summary>
-    private unsafe void strcpy_cw(char* Dest, sbyte* Src) // needs to be non-static
+    private unsafe void strcpy_cw(char* Dest, sbyte* Src)
     {
       while (*Src != 0)
       {
@@ -59,7 +59,7 @@ namespace VelbeNex
     /// Counts bytes before the first zero, so the terminator is not included; an empty string gives
     /// 0.
     /// </summary>
-    private unsafe uint GetCharStrLength(sbyte* @in) // needs to be non-static
+    private unsafe uint GetCharStrLength(sbyte* @in)
     {
       uint length = 0u;
       while (*@in != 0)
@@ -87,7 +87,7 @@ namespace VelbeNex
     /// Accepts both upper- and lower-case hex digits. Any other byte, including a space or a
     /// terminator, silently maps to 0.
     /// </summary>
-    private byte HEXtoNr(byte uc) // needs to be non-static
+    private byte HEXtoNr(byte uc)
     {
       switch (uc)
       {
@@ -136,13 +136,12 @@ namespace VelbeNex
     /// <summary>
     /// Combines two hex digits into one byte, high digit first: '4','F' gives 0x4F = 79.
     /// </summary>
-    private byte HEXtoChar(byte uchigh, byte uclow) // needs to be non-static
+    private byte HEXtoChar(byte uchigh, byte uclow)
     {
-      int value = HEXtoNr(uchigh) * 16;
-      return (byte)(HEXtoNr(uclow) + value);
+      return (byte)(HEXtoNr(uchigh) * 16 + HEXtoNr(uclow));
     }
 
-    private unsafe byte HexToDigit(byte* uc) // needs to be non-static
+    private unsafe byte HexToDigit(byte* uc)
     {
       return HEXtoNr(uc[0]);
     }
@@ -150,100 +149,89 @@ namespace VelbeNex
     /// <summary>
     /// Reads exactly two hex characters, high nibble first; "7f" gives 127.
     /// </summary>
-    private unsafe byte HexToUc(byte* uc) // needs to be non-static
+    private unsafe byte HexToUc(byte* uc)
     {
-      int value = HEXtoNr(uc[1]);
-      return (byte)(HEXtoNr(*uc) * 16 + value);
+      return (byte)(HEXtoNr(uc[0]) * 16 + HEXtoNr(uc[1]));
     }
 
     /// <summary>
     /// Reads exactly four hex characters, most significant first; "1A2B" gives 4096 + 2560 + 32 +
     /// 11 = 6699.
     /// </summary>
-    private unsafe uint HexToUi(byte* uc) // needs to be non-static
+    private unsafe uint HexToUi(byte* uc)
     {
-      int value;
-      int value2;
-      int value3 = HEXtoNr(uc[1]);
-      value2 = (HEXtoNr(*uc) * 16 + value3) * 16;
-      value = (HEXtoNr(uc[2]) + value2) * 16;
-      return (uint)HEXtoNr(uc[3]) + (uint)value;
+      return (uint)(((HEXtoNr(uc[0]) * 16 + HEXtoNr(uc[1])) * 16 + HEXtoNr(uc[2])) * 16 + HEXtoNr(uc[3]));
     }
 
     /// <summary>
     /// Reads exactly eight hex characters, most significant first; "0000012C" gives 300. No
     /// terminator check is made.
     /// </summary>
-    private unsafe uint HexToUl(byte* @in) // needs to be non-static
+    private unsafe uint HexToUl(byte* @in)
     {
-      uint num;
-      uint num2;
-      uint num3;
-      uint num4;
-      uint num5;
-      uint num6;
-      uint num7 = (uint)HEXtoNr(@in[1]);
-      num6 = ((uint)HEXtoNr(*@in) * 16u + num7) * 16u;
-      num5 = (uint)((HEXtoNr(@in[2]) + num6) * 16);
-      num4 = (uint)((HEXtoNr(@in[3]) + num5) * 16);
-      num3 = (uint)((HEXtoNr(@in[4]) + num4) * 16);
-      num2 = (uint)((HEXtoNr(@in[5]) + num3) * 16);
-      num = (uint)((HEXtoNr(@in[6]) + num2) * 16);
-      return (uint)HEXtoNr(@in[7]) + num;
+      uint value = HEXtoNr(@in[0]);
+      value = value * 16u + HEXtoNr(@in[1]);
+      value = value * 16u + HEXtoNr(@in[2]);
+      value = value * 16u + HEXtoNr(@in[3]);
+      value = value * 16u + HEXtoNr(@in[4]);
+      value = value * 16u + HEXtoNr(@in[5]);
+      value = value * 16u + HEXtoNr(@in[6]);
+      value = value * 16u + HEXtoNr(@in[7]);
+      return value;
     }
 
     /// <summary>
     /// Consumes 2 * Length input characters and writes Length bytes. Length 0 writes nothing.
     /// </summary>
-    private unsafe void HexToUcArray(sbyte* array, byte* InputArray, uint Length) // needs to be non-static
+    private unsafe void HexToUcArray(sbyte* array, byte* InputArray, uint Length)
     {
       if (0u < Length)
       {
-        uint num = Length;
+        uint count = Length;
         do
         {
           array[0] = (sbyte)HexToUc(InputArray);
           array++;
           InputArray += 2;
         }
-        while (--num > 0);
+        while (--count > 0);
       }
     }
 
     /// <summary>
     /// Writes two hex characters per input byte, so array needs 2 * Length bytes.
     /// </summary>
-    private unsafe void AddScArrayHex(byte* array, sbyte* InputArray, uint Length) // needs to be non-static
+    private unsafe void AddScArrayHex(byte* array, sbyte* InputArray, uint Length)
     {
       if (0u < Length)
       {
-        uint num = Length;
+        uint count = Length;
         do
         {
-          AddUcHex(array, (byte)(*InputArray));
+          AddUcHex(array, (byte)*InputArray);
           array += 2;
           InputArray++;
         }
-        while (--num > 0);
+        while (--count > 0);
       }
     }
 
     /// <summary>
     /// A zero length compares nothing and reports equal.
     /// </summary>
-    private unsafe bool IsArrayEqual(uint uiLength, byte* uc1, byte* uc2) // needs to be non-static
+    private unsafe bool IsArrayEqual(uint uiLength, byte* uc1, byte* uc2)
     {
-      uint num = 0u;
+      uint index = 0u;
       if (0u < uiLength)
       {
         do
         {
-          if (uc1[num] != uc2[num])
+          if (uc1[index] != uc2[index])
           {
             return false;
           }
         }
-        while (++num < uiLength);
+        while (++index < uiLength);
       }
       return true;
     }
@@ -252,7 +240,7 @@ namespace VelbeNex
     /// While Module1.ComOpen is false, every query and set wrapper below returns success without sending
     /// anything.
     /// </summary>
-    private unsafe bool BL_Query(byte adress, uint Length, byte* ucTx_Data) // needs to be non-static
+    private unsafe bool BL_Query(byte adress, uint Length, byte* ucTx_Data)
     {
       if (!Module1.ComOpen)
       {
@@ -269,21 +257,16 @@ namespace VelbeNex
     /// </summary>
     private unsafe bool ME_Query(byte adress, uint Length, byte* ucTx_Data)
     {
-      bool flag;
       if (!Module1.ComOpen)
       {
-        flag = true;
+        return true;
       }
-      else
-      {
-        flag = ((checkBox_DisableSericeCom.Checked == true) ? Control_Query(0, Length, ucTx_Data) : Service_Query(adress, Length, ucTx_Data));
-      }
-      return flag;
+      return checkBox_DisableSericeCom.Checked ? Control_Query(0, Length, ucTx_Data) : Service_Query(adress, Length, ucTx_Data);
     }
 
     private unsafe byte ME_Set(byte adress, uint Length, byte* ucTx_Data)
     {
-      return (!Module1.ComOpen) ? ((byte)1) : ((checkBox_DisableSericeCom.Checked == true) ? Control_Set(0, Length, ucTx_Data) : Service_Set(adress, Length, ucTx_Data));
+      return (!Module1.ComOpen) ? ((byte)1) : (checkBox_DisableSericeCom.Checked ? Control_Set(0, Length, ucTx_Data) : Service_Set(adress, Length, ucTx_Data));
     }
 
     private unsafe bool Service_Query(byte adress, uint Length, byte* ucTx_Data)
@@ -361,7 +344,7 @@ namespace VelbeNex
     /// <summary>
     /// The delay is 1 when Module1.FastUSBRetry is set. Otherwise it is 100 to 199, depending on rand().
     /// </summary>
-    private int FTDI_GetRandomTimeToWaitForUSB() // needs to be non-static
+    private int FTDI_GetRandomTimeToWaitForUSB()
     {
       if (Module1.FastUSBRetry)
       {
@@ -374,7 +357,7 @@ namespace VelbeNex
     /// Used as the timer_com interval after an error, so the retry comes after 2000 ms unless
     /// Module1.FastUSBRetry is set.
     /// </summary>
-    private int FTDI_GetTimeToWaitForUSB() // needs to be non-static
+    private int FTDI_GetTimeToWaitForUSB()
     {
       if (!Module1.FastUSBRetry)
       {
@@ -385,11 +368,11 @@ namespace VelbeNex
 
     private unsafe void FTDI_CommError()
     {
-      if (Module1.FTDI_Handle != (IntPtr)0)
+      if (Module1.FTDI_Handle != 0)
       {
         Module1.FT_ResetPort(Module1.FTDI_Handle);
         Module1.FT_Close(Module1.FTDI_Handle);
-        Module1.FTDI_Handle = (IntPtr)(nint)0;
+        Module1.FTDI_Handle = 0;
       }
     }
 
@@ -415,7 +398,7 @@ namespace VelbeNex
       {
         FTDI_ComManagement();
       }
-      if (Module1.DeviceConnected == true)
+      if (Module1.DeviceConnected)
       {
         button_ReadConfig.Enabled = true;
         button_WriteConfig.Enabled = true;
@@ -440,7 +423,7 @@ namespace VelbeNex
           CommSetTimeout(STimeout.STimeout1);
           ResetTheDevice();
         }
-        if (Module1.DeviceConnected == true)
+        if (Module1.DeviceConnected)
         {
           if (!checkBox_DisableSericeCom.Checked)
           {
@@ -481,8 +464,7 @@ namespace VelbeNex
 
     private void initialise_service()
     {
-      System.Drawing.Color lime = System.Drawing.Color.Lime;
-      panel_connect.BackColor = lime;
+      panel_connect.BackColor = System.Drawing.Color.Lime;
       label_status.Text = "Connected";
       ExpObjectRCurrent_Run();
       ExpTempLoadDefault_FillDropdown();
@@ -510,9 +492,8 @@ namespace VelbeNex
         if (!Module1.ResetPending)
         {
           label_status.Text = "Communication error with Device";
-          System.Drawing.Color red = System.Drawing.Color.Red;
-          panel_connect.BackColor = red;
-          if (Module1.UseEthernet == true)
+          panel_connect.BackColor = System.Drawing.Color.Red;
+          if (Module1.UseEthernet)
           {
             ETH_CommError();
           }
@@ -627,8 +608,7 @@ namespace VelbeNex
       Module1.DeviceConnected = false;
       Module1.WrongVersionConnected = false;
       Module1.BootloaderConnected = false;
-      System.Drawing.Color red = System.Drawing.Color.Red;
-      panel_connect.BackColor = red;
+      panel_connect.BackColor = System.Drawing.Color.Red;
       if (Module1.UseEthernet)
       {
         ETH_CommError();
@@ -643,19 +623,19 @@ namespace VelbeNex
       // Module1.UseEthernet is true exactly when the selected connection text is "Ethernet".
       Module1.UseEthernet = label_ServiceSoftware_Connection.Text == "Ethernet";
       label_Ethernet_IP.Text = textBox_Ethernet_IP.Text;
-      string text2 = Application.ExecutablePath;
+      string arguments = Application.ExecutablePath;
       // Only the executable file name is kept. Address 5 over USB gives "VelbeNex.exe /DevAddr
       // 5"; address 0 omits /DevAddr.
-      text2 = text2.Remove(0, text2.LastIndexOf('\\') + 1);
-      if (Module1.UseEthernet == true)
+      arguments = arguments.Remove(0, arguments.LastIndexOf('\\') + 1);
+      if (Module1.UseEthernet)
       {
-        text2 += " /IP " + label_Ethernet_IP.Text;
+        arguments += " /IP " + label_Ethernet_IP.Text;
       }
       if (Module1.DeviceAddress != 0)
       {
-        text2 += " /DevAddr " + label_DeviceAddressForServiceCom.Text;
+        arguments += " /DevAddr " + label_DeviceAddressForServiceCom.Text;
       }
-      textBox_ApplicationArguments.Text = text2;
+      textBox_ApplicationArguments.Text = arguments;
       timer_com.Enabled = true;
       if (Module1.UseEthernet)
       {
@@ -670,10 +650,8 @@ namespace VelbeNex
 
     private void ResetGraphicalElementsUponComError()
     {
-      System.Drawing.Color color = System.Drawing.SystemColors.Control;
-      label_Bar_ObjectTemp1.BackColor = color;
-      color = System.Drawing.SystemColors.Control;
-      label_Bar_ObjectTemp2.BackColor = color;
+      label_Bar_ObjectTemp1.BackColor = System.Drawing.SystemColors.Control;
+      label_Bar_ObjectTemp2.BackColor = System.Drawing.SystemColors.Control;
     }
 
     private void ServiceCom_UpdatePbcResxPins()
@@ -682,9 +660,8 @@ namespace VelbeNex
       {
         // Bit 0 drives GPIO1 through bit 7 for GPIO8; input 5 shows GPIO1 and GPIO3 as 1. Higher
         // bits are ignored.
-        uint num = Convert.ToUInt32(label_PAR_PBC_RES_InputState.Text);
-        bool flag = (num & 1) != 0;
-        if (flag)
+        uint inputState = Convert.ToUInt32(label_PAR_PBC_RES_InputState.Text);
+        if ((inputState & 1) != 0)
         {
           label_PAR_PBC_GPIO1_InputState.Text = "1";
         }
@@ -692,8 +669,7 @@ namespace VelbeNex
         {
           label_PAR_PBC_GPIO1_InputState.Text = "0";
         }
-        flag = ((num & 2) != 0);
-        if (flag)
+        if ((inputState & 2) != 0)
         {
           label_PAR_PBC_GPIO2_InputState.Text = "1";
         }
@@ -701,8 +677,7 @@ namespace VelbeNex
         {
           label_PAR_PBC_GPIO2_InputState.Text = "0";
         }
-        flag = ((num & 4) != 0);
-        if (flag)
+        if ((inputState & 4) != 0)
         {
           label_PAR_PBC_GPIO3_InputState.Text = "1";
         }
@@ -710,8 +685,7 @@ namespace VelbeNex
         {
           label_PAR_PBC_GPIO3_InputState.Text = "0";
         }
-        flag = ((num & 8) != 0);
-        if (flag)
+        if ((inputState & 8) != 0)
         {
           label_PAR_PBC_GPIO4_InputState.Text = "1";
         }
@@ -719,8 +693,7 @@ namespace VelbeNex
         {
           label_PAR_PBC_GPIO4_InputState.Text = "0";
         }
-        flag = ((num & 0x10) != 0);
-        if (flag)
+        if ((inputState & 0x10) != 0)
         {
           label_PAR_PBC_GPIO5_InputState.Text = "1";
         }
@@ -728,8 +701,7 @@ namespace VelbeNex
         {
           label_PAR_PBC_GPIO5_InputState.Text = "0";
         }
-        flag = ((num & 0x20) != 0);
-        if (flag)
+        if ((inputState & 0x20) != 0)
         {
           label_PAR_PBC_GPIO6_InputState.Text = "1";
         }
@@ -737,8 +709,7 @@ namespace VelbeNex
         {
           label_PAR_PBC_GPIO6_InputState.Text = "0";
         }
-        flag = ((num & 0x40) != 0);
-        if (flag)
+        if ((inputState & 0x40) != 0)
         {
           label_PAR_PBC_GPIO7_InputState.Text = "1";
         }
@@ -746,8 +717,7 @@ namespace VelbeNex
         {
           label_PAR_PBC_GPIO7_InputState.Text = "0";
         }
-        flag = ((num & 0x80) != 0);
-        if (flag)
+        if ((inputState & 0x80) != 0)
         {
           label_PAR_PBC_GPIO8_InputState.Text = "1";
         }
@@ -865,13 +835,13 @@ namespace VelbeNex
     /// <summary>
     /// Clamps to the range -273 to 1000; NaN falls through both tests and is returned unchanged.
     /// </summary>
-    private float LimitTempRange(float @in) // needs to be non-static
+    private float LimitTempRange(float @in)
     {
-      if ((double)@in > 1000.0)
+      if (@in > 1000.0)
       {
         return 1000f;
       }
-      if ((double)@in < -273.0)
+      if (@in < -273.0)
       {
         return -273f;
       }
@@ -932,7 +902,7 @@ namespace VelbeNex
     /// </summary>
     private void BootloaderRun()
     {
-      uint num = 10u;
+      uint count = 10u;
       do
       {
         if (Module1.FirmwareUpdateRunning)
@@ -940,7 +910,7 @@ namespace VelbeNex
           BootloaderExec();
         }
       }
-      while (--num > 0);
+      while (--count > 0);
       if (!Module1.FirmwareUpdateRunning)
       {
         label_BootloaderStatus.Text = "Idle";
@@ -1038,7 +1008,7 @@ namespace VelbeNex
     /// <summary>
     /// Any open failure returns false and leaves BootloaderBinaryReader as it was.
     /// </summary>
-    private bool FirmwareSource_fopen() // needs to be non-static
+    private bool FirmwareSource_fopen()
     {
       try
       {
@@ -1054,7 +1024,7 @@ namespace VelbeNex
     /// <summary>
     /// Reports end of file once Position reaches Length.
     /// </summary>
-    private bool FirmwareSource_IsEndOfFile() // needs to be non-static
+    private bool FirmwareSource_IsEndOfFile()
     {
       if (BootloaderBinaryReader.BaseStream.Position < BootloaderBinaryReader.BaseStream.Length)
       {
@@ -1063,17 +1033,17 @@ namespace VelbeNex
       return true;
     }
 
-    private sbyte FirmwareSource_fgetc() // needs to be non-static
+    private sbyte FirmwareSource_fgetc()
     {
       return (sbyte)BootloaderBinaryReader.ReadChar();
     }
 
-    private void FirmwareSource_fseek(uint position) // needs to be non-static
+    private void FirmwareSource_fseek(uint position)
     {
       BootloaderBinaryReader.BaseStream.Position = position;
     }
 
-    private void FirmwareSource_fclose() // needs to be non-static
+    private void FirmwareSource_fclose()
     {
       BootloaderBinaryReader.Close();
     }
@@ -1084,8 +1054,7 @@ namespace VelbeNex
     private void CSV_SaveMonitorValueToMonitorTable(string ColumnName, string value)
     {
       // Text that does not parse as a double in the current culture is stored as an empty cell.
-      double num;
-      if (!double.TryParse(value, out num))
+      if (!double.TryParse(value, out _))
       {
         value = "";
       }

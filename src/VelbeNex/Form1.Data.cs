@@ -366,7 +366,6 @@ namespace VelbeNex
 			{
 				SeSoTCP_AddTxMessage("ERROR Exception: " + ex.Message);
 			}
-			GC.KeepAlive(this);
 		}
 
 	    private void SeSoTCP_SetTextBox(TextBox textBoxVal, string Value)
@@ -725,7 +724,6 @@ namespace VelbeNex
 			{
 				SeSoTCP_AddTxMessage("ERROR Exception: " + ex.Message);
 			}
-			GC.KeepAlive(this);
 		}
 
 		// GetMeParamerer
@@ -742,14 +740,12 @@ namespace VelbeNex
 			{
 				SeSoTCP_AddTxMessage("ERROR Exception: " + ex.Message);
 			}
-			GC.KeepAlive(this);
 		}
 
         
         private void SeSoTCP_ReadLabel(Label labelValue)
         {
             SeSoTCP_AddTxMessage((string)labelValue.Tag);
-            GC.KeepAlive(this);
         }
 
 
@@ -771,7 +767,6 @@ namespace VelbeNex
 			{
 				SeSoTCP_AddTxMessage("ERROR Exception: " + ex.Message);
 			}
-			GC.KeepAlive(this);
 		}
 
         
@@ -799,7 +794,6 @@ namespace VelbeNex
 			{
 				SeSoTCP_AddTxMessage("ERROR Exception: " + ex.Message);
 			}
-			GC.KeepAlive(this);
 		}
 
         private void TCPIF_IsFlashReady(string[] Fields)
@@ -878,7 +872,7 @@ namespace VelbeNex
 
                     result = ComSetRdpLevel(desiredRdpLevel);
 
-                    if (result == true)
+                    if (result)
                     {
                         SeSoTCP_AddTxMessage("OK");
                     }
@@ -893,7 +887,6 @@ namespace VelbeNex
             {
                 SeSoTCP_AddTxMessage("ERROR Exception: " + ex.Message);
             }
-            GC.KeepAlive(this);
         }
 
         // Bootloader
@@ -938,7 +931,6 @@ namespace VelbeNex
             {
                 SeSoTCP_AddTxMessage("SeSo Exception: " + ex.Message);
             }
-            GC.KeepAlive(this);
         }
         #region Vermessung
 
@@ -958,21 +950,18 @@ namespace VelbeNex
 
 		private double DSO_GetTimeStep()
 		{
-            if (Convert.ToString(label_PAR_TCTRL_CYCLE1.Text) == "10Hz")
+            if (label_PAR_TCTRL_CYCLE1.Text == "10Hz")
 			{
-				GC.KeepAlive(this);
 				return 0.1d;
 			}
-			else if (Convert.ToString(label_PAR_TCTRL_CYCLE1.Text) == "1Hz")
+			else if (label_PAR_TCTRL_CYCLE1.Text == "1Hz")
 			{
-				GC.KeepAlive(this);
 				return 1.0d;
             }
-            else if (Convert.ToString(label_PAR_TCTRL_CYCLE1.Text) == "80Hz/90Hz")
+            else if (label_PAR_TCTRL_CYCLE1.Text == "80Hz/90Hz")
             {
                 if (Convert.ToInt32(label_Mon_PAR_DEVICE_TYPE.Text) == 1092)
                 {
-                    GC.KeepAlive(this);
                     return (double) 1/90;
                 }
                 else
@@ -997,7 +986,6 @@ namespace VelbeNex
 			button_DSO_StartLogging.Enabled = true;
 			button_DSO_StopLogging.Enabled = false;
 
-			GC.KeepAlive(this);
 		}
 
 		#endregion
@@ -1021,7 +1009,6 @@ namespace VelbeNex
                 Module1.FT_Close(Module1.FTDI_Handle);
 				Module1.FTDI_Handle = 0;
 			}
-			GC.KeepAlive(this);
 		}
 
 		private void timer_com_Tick(object sender, EventArgs e)
@@ -1064,7 +1051,6 @@ namespace VelbeNex
 				textBox_login.Enabled = false;
 			}
 			textBox_login.Text = "";
-			GC.KeepAlive(this);
 		}
 
 		private void button_StartLogFile_Click(object sender, EventArgs e)
@@ -1149,14 +1135,12 @@ namespace VelbeNex
 		{
 			chart1.Series[0].Enabled = checkBox_Chart_ObjTemp1.Checked;
 			chart1.Series[6].Enabled = checkBox_Chart_ObjTemp1.Checked;
-			GC.KeepAlive(this);
 		}
 
 		private void checkBox_Chart_ObjTemp2_CheckedChanged(object sender, EventArgs e)
 		{
 			chart1.Series[1].Enabled = checkBox_Chart_ObjTemp2.Checked;
 			chart1.Series[7].Enabled = checkBox_Chart_ObjTemp2.Checked;
-			GC.KeepAlive(this);
 		}
 
         #endregion

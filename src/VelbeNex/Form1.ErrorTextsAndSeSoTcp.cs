@@ -307,7 +307,7 @@ namespace VelbeNex
 		private uint CRC32Calc(uint CRC, uint Data)
 		{
 			CRC ^= Data;
-			uint num = 32u;
+			uint bits = 32u;
 			do
 			{
 				bool topBitSet = (CRC & 2147483648u) > 0u;
@@ -316,25 +316,20 @@ namespace VelbeNex
 				{
 					CRC ^= 79764919u;
 				}
-				num -= 1u;
+				bits -= 1u;
 			}
-			while (num > 0u);
+			while (bits > 0u);
 			return CRC;
 		}
 
 		private void LUT_ErrorMsg(string msg)
 		{
 			MessageBox.Show(msg, "Lookup Table Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-			GC.KeepAlive(this);
 		}
 
 		private void CreateFile_mepar()
 		{
-			if (saveFileDialog_mepar.ShowDialog() != DialogResult.OK)
-			{
-				GC.KeepAlive(this);
-			}
-			else
+			if (saveFileDialog_mepar.ShowDialog() == DialogResult.OK)
 			{
 				meparData = "";
 				PAR_Config(2);
@@ -342,7 +337,6 @@ namespace VelbeNex
 				StreamWriter streamWriter = new StreamWriter(saveFileDialog_mepar.FileName);
 				streamWriter.Write(meparData);
 				streamWriter.Close();
-				GC.KeepAlive(this);
 			}
 		}
 
@@ -379,17 +373,16 @@ namespace VelbeNex
 				comboBox_TempMeasCh1_ISource.Items.Add("1000uA");
 				comboBox_TempMeasCh1_ISource.Items.Add("1500uA");
 			}
-			int num = 0;
+			int index = 0;
 			if (0 < comboBox_TempMeasCh1_ISource.Items.Count)
 			{
 				do
 				{
-					comboBox_TempMeasCh2_ISource.Items.Add(comboBox_TempMeasCh1_ISource.Items[num]);
-					num++;
+					comboBox_TempMeasCh2_ISource.Items.Add(comboBox_TempMeasCh1_ISource.Items[index]);
+					index++;
 				}
-				while (num < comboBox_TempMeasCh1_ISource.Items.Count);
+				while (index < comboBox_TempMeasCh1_ISource.Items.Count);
 			}
-			GC.KeepAlive(this);
 		}
 
 		private void ExpObjectIOUT2_FillDropdown()
@@ -421,35 +414,32 @@ namespace VelbeNex
 				comboBox_PAR_TOBJ_IOUT21.Items.Add("AIN2 (IA)");
 				comboBox_PAR_TOBJ_IOUT21.Items.Add("AIN3");
 			}
-			int num = 0;
+			int index = 0;
 			if (0 < comboBox_PAR_TOBJ_IOUT21.Items.Count)
 			{
 				do
 				{
-					comboBox_PAR_TOBJ_IOUT22.Items.Add(comboBox_PAR_TOBJ_IOUT21.Items[num]);
-					num++;
+					comboBox_PAR_TOBJ_IOUT22.Items.Add(comboBox_PAR_TOBJ_IOUT21.Items[index]);
+					index++;
 				}
-				while (num < comboBox_PAR_TOBJ_IOUT21.Items.Count);
+				while (index < comboBox_PAR_TOBJ_IOUT21.Items.Count);
 			}
-			GC.KeepAlive(this);
 		}
 
 		private void SeSoTCP_Run()
 		{
 			checked
 			{
-				bool flag = true;
 				if (Module1.SeSoTCP_Enabled)
 				{
 					switch (Module1.SeSoTCP_State)
 					{
 						case 0:
 						{
-							TcpListener listener = new TcpListener(IPAddress.Loopback, Module1.SeSoTCP_Port);
-							SeSoTCP_Listener = listener;
+							SeSoTCP_Listener = new TcpListener(IPAddress.Loopback, Module1.SeSoTCP_Port);
 							try
 							{
-								listener.Start();
+								SeSoTCP_Listener.Start();
 								Module1.SeSoTCP_State = 1;
 							}
 							catch (SocketException)
@@ -462,8 +452,7 @@ namespace VelbeNex
 						case 1:
 							if (SeSoTCP_Listener.Pending())
 							{
-								TcpClient client = SeSoTCP_Listener.AcceptTcpClient();
-								SeSoTCP_Client = client;
+								SeSoTCP_Client = SeSoTCP_Listener.AcceptTcpClient();
 								SeSoTCP_Stream = SeSoTCP_Client.GetStream();
 								SeSoTCP_RxMessage = "";
 								Module1.SeSoTCP_State = 2;
@@ -481,14 +470,13 @@ namespace VelbeNex
 							}
 							else if (SeSoTCP_Stream.DataAvailable)
 							{
-								byte[] array = new byte[1024];
-								int data = SeSoTCP_Stream.Read(array, 0, array.Length);
-								string text = SeSoTCP_RxMessage + Encoding.ASCII.GetString(array, 0, data);
-								SeSoTCP_RxMessage = text;
+								byte[] buffer = new byte[1024];
+								int count = SeSoTCP_Stream.Read(buffer, 0, buffer.Length);
+								SeSoTCP_RxMessage += Encoding.ASCII.GetString(buffer, 0, count);
 								int startIndex = -1;
 								int endIndex = -1;
 								int position = 0;
-								if (0 < text.Length)
+								if (0 < SeSoTCP_RxMessage.Length)
 								{
 									do
 									{
@@ -516,7 +504,7 @@ namespace VelbeNex
 							break;
 						}
 						case 3:
-							if (Module1.DeviceConnected == flag)
+							if (Module1.DeviceConnected)
 							{
 								SeSoTCP_TxMesssage = SeSoTCP_TxMesssage.Replace("!OK_IF_NO_COM_ERROR!", "OK");
 							}
@@ -529,9 +517,8 @@ namespace VelbeNex
 								SeSoTCP_TxMesssage = SeSoTCP_TxMesssage.Replace("!OK_IF_NO_COM_ERROR!", "ERROR COM");
 							}
 							SeSoTCP_TxMesssage = SeSoTCP_TxMesssage.Substring(0, SeSoTCP_TxMesssage.Length - 1);
-							string text2 = SeSoTCP_TxMesssage + Environment.NewLine;
-							SeSoTCP_TxMesssage = text2;
-							byte[] bytes = Encoding.ASCII.GetBytes(text2);
+							SeSoTCP_TxMesssage += Environment.NewLine;
+							byte[] bytes = Encoding.ASCII.GetBytes(SeSoTCP_TxMesssage);
 							try
 							{
 								SeSoTCP_Stream.Write(bytes, 0, bytes.Length);
@@ -545,7 +532,6 @@ namespace VelbeNex
 							}
 							break;
 					}
-					GC.KeepAlive(this);
 				}
 			}
 		}
@@ -553,7 +539,6 @@ namespace VelbeNex
 		private void SeSoTCP_AddTxMessage(string NewSub)
 		{
 			SeSoTCP_TxMesssage = SeSoTCP_TxMesssage + NewSub + "<";
-			GC.KeepAlive(this);
 		}
 
 		private void ProcessMessage(string RxMessage)

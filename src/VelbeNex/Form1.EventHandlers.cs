@@ -372,7 +372,7 @@ namespace VelbeNex
                     }
                     finally
                     {
-                        ((IDisposable)displayFormatStringInstructions).Dispose();
+                        displayFormatStringInstructions.Dispose();
                     }
                 }
             }

@@ -4,16 +4,11 @@ namespace VelbeNex
     {
         void ReleaseComponents()
         {
+            // Null when the designer created no components; skip disposal then.
+            if (components is object)
             {
-                var withBlock = components;
-                // Null when the designer created no components; skip disposal then.
-                if (withBlock is object)
-                {
-                    withBlock.Dispose();
-                }
+                components.Dispose();
             }
-            // Keeps this form reachable until the component disposal above has finished.
-            System.GC.KeepAlive(this);
         }
     }
 }

@@ -566,10 +566,10 @@ namespace VelbeNex
     }
     private void AskIfDeviceAddressShouldBeChangedInLTRSituation()
     {
-      string text = label_PAR_RACK_OUTPUT_CH1.Text;
+      string rackOutput = label_PAR_RACK_OUTPUT_CH1.Text;
       // Checks apply only when the rack output label is nonzero. Convert.ToInt32 throws on
       // non-numeric label or box text.
-      if (0 < text.Length && Convert.ToInt32(text) != 0)
+      if (0 < rackOutput.Length && Convert.ToInt32(rackOutput) != 0)
       {
         if (0 < textBox_PAR_RS485_1_ADDRESS.Text.Length && Convert.ToInt32(textBox_PAR_RS485_1_ADDRESS.Text) != Convert.ToInt32(label_PAR_RS485_1_ADDRESS.Text) && MessageBox.Show("Changing the 'Device Address' will result in an LTR-1200 communication error! Rebooting the LTR-1200 will be required.\nPlease make sure that the new ‘Device Address’ is only used once in this LTR-1200.\nDo you really want to change the Device Address?", "Device Address Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
         {
@@ -587,11 +587,11 @@ namespace VelbeNex
     private void ChangeServiceCommunication()
     {
       timer_com.Enabled = false;
-      string text = textBox_DeviceAddressForServiceCom.Text;
+      string address = textBox_DeviceAddressForServiceCom.Text;
       // An empty box keeps the previous Module1.DeviceAddress. The value is then clamped to 0..255.
-      if (0 < text.Length)
+      if (0 < address.Length)
       {
-        Module1.DeviceAddress = Convert.ToInt32(text);
+        Module1.DeviceAddress = Convert.ToInt32(address);
       }
       if (Module1.DeviceAddress < 0)
       {

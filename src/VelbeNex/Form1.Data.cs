@@ -16,7 +16,7 @@ namespace VelbeNex
 			{
 				string Field_1 = Fields[1];
 				string Field_2 = Fields[2];
-				Field_2 = Convert.ToString(Field_2.Replace("$3E", ">"));
+				Field_2 = Field_2.Replace("$3E", ">");
 
                 if (Field_1 == "Temperature Control.CH1 Nominal Temperature.Target Object Temp")
                 {

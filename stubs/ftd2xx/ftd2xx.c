@@ -1,7 +1,7 @@
 /* Stand-in for the FTDI D2XX driver (FTD2XX.DLL): not the real driver. It has only the FT_*
  * functions VelbeNex calls and reports one device when VELBENEX_FTDI_PORT names the TCP port of
  * the controller stand-in on 127.0.0.1; the bytes written and read go over that connection.
- * Build: gcc -shared -fPIC -o libftd2xx.so ftd2xx.c */
+ * Build: gcc -shared -fPIC -o libFTD2XX.DLL.so ftd2xx.c */
 #include <arpa/inet.h>
 #include <netinet/in.h>
 #include <netinet/tcp.h>
